@@ -40,7 +40,7 @@ internal static partial class Module1
 	/// __onexitbegin_app_domain, the list is empty.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitend_app_domain;
+	internal static unsafe void** __onexitend_app_domain;
 
 	[FixedAddressValueType]
 	internal static unsafe void* _storedHandle;
@@ -62,7 +62,7 @@ internal static partial class Module1
 	/// before it is dereferenced.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+	internal static unsafe void** __onexitbegin_app_domain;
 
 	[DllImport("KERNEL32.dll", EntryPoint = "DecodePointer", ExactSpelling = false, CharSet = CharSet.Ansi, SetLastError = false)]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -76,525 +76,622 @@ internal static partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void* EncodePointer(void* _Ptr);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("ucrtbase.dll", EntryPoint = "_dtest", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe short _dtest(double* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libstdc++.so.6", EntryPoint = "_ZSt21__throw_runtime_errorPKc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void RaiseStdError(sbyte* p0);
 
+	[DllImport("libstdc++.so.6", EntryPoint = "_ZdaPvm", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void DeleteArraySized(void* p0, ulong p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__std_exception_destroy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__std_exception_copy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("vcruntime140.dll", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
+	[DllImport("libstdc++.so.6", EntryPoint = "_Znwm", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* @new(ulong p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_get_source_crs(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_crs_is_derived(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_is_deprecated(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe double proj_coordinate_metadata_get_epoch(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_is_equivalent_to_with_ctx(pj_ctx* p0, PJconsts* p1, PJconsts* p2, PJ_COMPARISON_CRITERION p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_as_proj_string(pj_ctx* p0, PJconsts* p1, PJ_PROJ_STRING_TYPE p2, sbyte** p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_as_wkt(pj_ctx* p0, PJconsts* p1, PJ_WKT_TYPE p2, sbyte** p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_as_projjson(pj_ctx* p0, PJconsts* p1, sbyte** p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_get_area_of_use(pj_ctx* p0, PJconsts* p1, double* p2, double* p3, double* p4, double* p5, sbyte** p6);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_TYPE proj_get_type(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_get_name(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_clone(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_LOG_LEVEL proj_log_level(pj_ctx* p0, PJ_LOG_LEVEL p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_errno_reset(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_grid_cache_clear(pj_ctx* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_grid_cache_set_ttl(pj_ctx* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_grid_cache_set_max_size(pj_ctx* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_grid_cache_set_filename(pj_ctx* p0, sbyte* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_grid_cache_set_enable(pj_ctx* p0, int p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("ucrtbase.dll", EntryPoint = "_invalid_parameter_noinfo_noreturn", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _invalid_parameter_noinfo_noreturn();
 
+	[DllImport("libstdc++.so.6", EntryPoint = "_ZdlPvm", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void delete(void* p0, ulong p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_context_set_url_endpoint(pj_ctx* p0, sbyte* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_context_get_url_endpoint(pj_ctx* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_context_set_enable_network(pj_ctx* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_context_is_network_enabled(pj_ctx* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_unit_list_destroy(PROJ_UNIT_INFO** p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PROJ_UNIT_INFO** proj_get_units_from_database(pj_ctx* p0, sbyte* p1, sbyte* p2, int p3, int* p4);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte** proj_get_codes_from_database(pj_ctx* p0, sbyte* p1, PJ_TYPE p2, int p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte** proj_get_authorities_from_database(pj_ctx* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_celestial_body_list_destroy(PROJ_CELESTIAL_BODY_INFO** p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PROJ_CELESTIAL_BODY_INFO** proj_get_celestial_body_list_from_database(pj_ctx* p0, sbyte* p1, int* p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_string_list_destroy(sbyte** p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte** proj_get_geoid_models_from_database(pj_ctx* p0, sbyte* p1, sbyte* p2, sbyte** p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_get_crs_list_parameters_destroy(PROJ_CRS_LIST_PARAMETERS* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_crs_info_list_destroy(PROJ_CRS_INFO** p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PROJ_CRS_INFO** proj_get_crs_info_list_from_database(pj_ctx* p0, sbyte* p1, PROJ_CRS_LIST_PARAMETERS* p2, int* p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PROJ_CRS_LIST_PARAMETERS* proj_get_crs_list_parameters_create();
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_concatoperation_get_step(pj_ctx* p0, PJconsts* p1, int p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_concatoperation_get_step_count(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_coordoperation_create_inverse(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_coordoperation_get_param_count(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_coordoperation_get_method_info(pj_ctx* p0, PJconsts* p1, sbyte** p2, sbyte** p3, sbyte** p4);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_coordoperation_has_ballpark_transformation(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_coordoperation_is_instantiable(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe double proj_coordoperation_get_accuracy(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_PROJ_INFO proj_pj_info(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_errno(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_COORD proj_trans(PJconsts* p0, PJ_DIRECTION p1, PJ_COORD p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_get_suggested_operation(pj_ctx* p0, PJ_OBJ_LIST* p1, PJ_DIRECTION p2, PJ_COORD p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_list_destroy(PJ_OBJ_LIST* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_list_get(pj_ctx* p0, PJ_OBJ_LIST* p1, int p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_list_get_count(PJ_OBJ_LIST* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_cs_get_axis_count(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_COORDINATE_SYSTEM_TYPE proj_cs_get_type(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_crs_get_sub_crs(pj_ctx* p0, PJconsts* p1, int p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_cs_get_axis_info(pj_ctx* p0, PJconsts* p1, int p2, sbyte** p3, sbyte** p4, sbyte** p5, double* p6, sbyte** p7, sbyte** p8, sbyte** p9);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_coordoperation_get_grid_used(pj_ctx* p0, PJconsts* p1, int p2, sbyte** p3, sbyte** p4, sbyte** p5, sbyte** p6, int* p7, int* p8, int* p9);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_datum_ensemble_get_member(pj_ctx* p0, PJconsts* p1, int p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_datum_ensemble_get_member_count(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_get_celestial_body_name(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_create_from_database(pj_ctx* p0, sbyte* p1, sbyte* p2, PJ_CATEGORY p3, int p4, sbyte** p5);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_ellipsoid_get_parameters(pj_ctx* p0, PJconsts* p1, double* p2, double* p3, int* p4, double* p5);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libstdc++.so.6", EntryPoint = "_ZNSt15__exception_ptr13exception_ptrD1Ev", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __ExceptionPtrDestroy(void* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libstdc++.so.6", EntryPoint = "_ZNSt15__exception_ptr13exception_ptrC1ERKS0_", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_prime_meridian_get_parameters(pj_ctx* p0, PJconsts* p1, double* p2, double* p3, sbyte** p4);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_get_ellipsoid(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_create_ellipsoidal_3D_cs(pj_ctx* p0, PJ_ELLIPSOIDAL_CS_3D_TYPE p1, sbyte* p2, double p3, sbyte* p4, double p5);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_create_ellipsoidal_2D_cs(pj_ctx* p0, PJ_ELLIPSOIDAL_CS_2D_TYPE p1, sbyte* p2, double p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_create_cartesian_2D_cs(pj_ctx* p0, PJ_CARTESIAN_CS_2D_TYPE p1, sbyte* p2, double p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_get_id_auth_name(PJconsts* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_get_id_code(PJconsts* p0, int p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("ucrtbase.dll", EntryPoint = "strncpy_s", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int strncpy_s(sbyte* p0, ulong p1, sbyte* p2, ulong p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_get_scope(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_get_remarks(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_create_from_wkt(pj_ctx* p0, sbyte* p1, sbyte** p2, sbyte*** p3, sbyte*** p4);
 
+	[DllImport("libstdc++.so.6", EntryPoint = "_ZdaPv", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void DeleteArray(void* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libc", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void free(void* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_create_argv(pj_ctx* p0, int p1, sbyte** p2);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libc", EntryPoint = "strdup", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* _strdup(sbyte* p0);
 
+	[DllImport("libstdc++.so.6", EntryPoint = "_Znam", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* NewArray(ulong p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_context_use_proj4_init_rules(pj_ctx* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_context_get_use_proj4_init_rules(pj_ctx* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_create(pj_ctx* p0, sbyte* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe double proj_dynamic_datum_get_frame_reference_epoch(pj_ctx* p0, PJconsts* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "?_Getcvt@_Locinfo@std@@QEBA?AU_Cvtvec@@XZ", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe _Cvtvec* GetCvtVec(NativeStd._Locinfo* p0, _Cvtvec* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "?_W_Getdays@_Locinfo@std@@QEBAPEBGXZ", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ushort* GetWideDays(NativeStd._Locinfo* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "?_W_Getmonths@_Locinfo@std@@QEBAPEBGXZ", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ushort* GetWideMonths(NativeStd._Locinfo* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "?_Addfac@_Locimp@locale@std@@AEAAXPEAVfacet@23@_K@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void AddFacet(NativeStd.locale._Locimp* p0, NativeStd.locale.facet* p1, ulong p2);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "?do_out@?$codecvt@_WDU_Mbstatet@@@std@@MEBAHAEAU_Mbstatet@@PEB_W1AEAPEB_WPEAD3AEAPEAD@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int CodecvtOut(NativeStd.gb* p0, _Mbstatet* p1, char* p2, char* p3, char** p4, sbyte* p5, sbyte* p6, sbyte** p7);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "??0?$codecvt@_WDU_Mbstatet@@@std@@QEAA@_K@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe NativeStd.gb* ConstructCodecvt(NativeStd.gb* p0, ulong p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "??1?$codecvt@_WDU_Mbstatet@@@std@@MEAA@XZ", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void DestroyCodecvt(NativeStd.gb* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libstdc++.so.6", EntryPoint = "_ZNSt13runtime_errorC1EPKc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe NativeStd.hm* ConstructStdError(NativeStd.hm* p0, sbyte* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libc", EntryPoint = "memmove", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_context_get_user_writable_directory(pj_ctx* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern PJ_INFO proj_info();
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_context_errno_string(pj_ctx* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_context_errno(pj_ctx* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* proj_context_get_database_metadata(pj_ctx* p0, sbyte* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe pj_ctx* proj_context_clone(pj_ctx* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe pj_ctx* proj_context_create();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libc", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* malloc(ulong p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libstdc++.so.6", EntryPoint = "_ZSt17__throw_bad_allocv", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void ThrowBadAlloc();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libc", EntryPoint = "calloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* calloc(ulong p0, ulong p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "?_New_Locimp@_Locimp@locale@std@@CAPEAV123@AEBV123@@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe NativeStd.locale._Locimp* CloneLocimp(NativeStd.locale._Locimp* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "?_Init@locale@std@@CAPEAV_Locimp@12@_N@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe NativeStd.locale._Locimp* InitLocale([MarshalAs(UnmanagedType.U1)] bool p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "??1_Lockit@std@@QEAA@XZ", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void ReleaseLockit(NativeStd._Lockit* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("msvcp140.dll", EntryPoint = "??0_Lockit@std@@QEAA@H@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe NativeStd._Lockit* AcquireLockit(NativeStd._Lockit* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_coordinate_metadata_create(pj_ctx* p0, PJconsts* p1, double p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_crs_has_point_motion_operation(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_crs_demote_to_2D(pj_ctx* p0, sbyte* p1, PJconsts* p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_crs_promote_to_3D(pj_ctx* p0, sbyte* p1, PJconsts* p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_get_prime_meridian(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_normalize_for_visualization(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_crs_get_coordinate_system(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_crs_get_datum_ensemble(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_crs_get_datum(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_crs_get_geodetic_crs(pj_ctx* p0, PJconsts* p1);
@@ -603,55 +700,67 @@ internal static partial class Module1
 	/// Always returns null, so a caller can write p = proj_destroy(p) and clear its pointer in the
 	/// same step.
 	/// </summary>
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_destroy(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_is_crs(PJconsts* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_coordoperation_get_grid_used_count(pj_ctx* p0, PJconsts* p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe uint geod_polygon_compute(geod_geodesic* p0, geod_polygon* p1, int p2, int p3, double* p4, double* p5);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void geod_polygon_addpoint(geod_geodesic* p0, geod_polygon* p1, double p2, double p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void geod_polygon_init(geod_polygon* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_COORD proj_geod(PJconsts* p0, PJ_COORD p1, PJ_COORD p2);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libm.so.6", EntryPoint = "hypot", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern double hypot(double p0, double p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void geod_inverse(geod_geodesic* p0, double p1, double p2, double p3, double p4, double* p5, double* p6, double* p7);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void geod_init(geod_geodesic* p0, double p1, double p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_angular_output(PJconsts* p0, PJ_DIRECTION p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_coordoperation_get_param(pj_ctx* p0, PJconsts* p1, int p2, sbyte** p3, sbyte** p4, sbyte** p5, double* p6, sbyte** p7, double* p8, sbyte** p9, sbyte** p10, sbyte** p11, sbyte** p12);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_get_target_crs(pj_ctx* p0, PJconsts* p1);
@@ -660,115 +769,137 @@ internal static partial class Module1
 	/// Strides are in bytes, and a count of 0 skips that coordinate array. The result is the number
 	/// of points transformed.
 	/// </summary>
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe ulong proj_trans_generic(PJconsts* p0, PJ_DIRECTION p1, double* p2, ulong p3, ulong p4, double* p5, ulong p6, ulong p7, double* p8, ulong p9, ulong p10, double* p11, ulong p12, ulong p13);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe P5_FACTORS proj_factors(PJconsts* p0, PJ_COORD p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern double proj_xyz_dist(PJ_COORD p0, PJ_COORD p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_degree_input(PJconsts* p0, PJ_DIRECTION p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_angular_input(PJconsts* p0, PJ_DIRECTION p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_area_destroy(PJ_AREA* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJconsts* proj_create_crs_to_crs_from_pj(pj_ctx* p0, PJconsts* p1, PJconsts* p2, PJ_AREA* p3, sbyte** p4);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_area_set_bbox(PJ_AREA* p0, double p1, double p2, double p3, double p4);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_AREA* proj_area_create();
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_operation_factory_context_destroy(PJ_OPERATION_FACTORY_CONTEXT* p0);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_OBJ_LIST* proj_create_operations(pj_ctx* p0, PJconsts* p1, PJconsts* p2, PJ_OPERATION_FACTORY_CONTEXT* p3);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_operation_factory_context_set_discard_superseded(pj_ctx* p0, PJ_OPERATION_FACTORY_CONTEXT* p1, int p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_operation_factory_context_set_allow_use_intermediate_crs(pj_ctx* p0, PJ_OPERATION_FACTORY_CONTEXT* p1, PROJ_INTERMEDIATE_CRS_USE p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_operation_factory_context_set_use_proj_alternative_grid_names(pj_ctx* p0, PJ_OPERATION_FACTORY_CONTEXT* p1, int p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_operation_factory_context_set_grid_availability_use(pj_ctx* p0, PJ_OPERATION_FACTORY_CONTEXT* p1, PROJ_GRID_AVAILABILITY_USE p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_operation_factory_context_set_spatial_criterion(pj_ctx* p0, PJ_OPERATION_FACTORY_CONTEXT* p1, PROJ_SPATIAL_CRITERION p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_operation_factory_context_set_area_of_interest(pj_ctx* p0, PJ_OPERATION_FACTORY_CONTEXT* p1, double p2, double p3, double p4, double p5);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_operation_factory_context_set_desired_accuracy(pj_ctx* p0, PJ_OPERATION_FACTORY_CONTEXT* p1, double p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void proj_operation_factory_context_set_allow_ballpark_transformations(pj_ctx* p0, PJ_OPERATION_FACTORY_CONTEXT* p1, int p2);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_OPERATION_FACTORY_CONTEXT* proj_create_operation_factory_context(pj_ctx* p0, sbyte* p1);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libc", EntryPoint = "strchr", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe sbyte* strchr(sbyte* p0, int p1);
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe PJ_LIST* proj_list_operations();
 
+	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int proj_trans_bounds(pj_ctx* p0, PJconsts* p1, PJ_DIRECTION p2, double p3, double p4, double p5, double p6, double* p7, double* p8, double* p9, double* p10, int p11);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__FrameUnwindFilter", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__current_exception_context", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void** __current_exception_context();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libstdc++.so.6", EntryPoint = "_ZSt9terminatev", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void terminate();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("vcruntime140.dll", EntryPoint = "__current_exception", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void** __current_exception();
@@ -777,17 +908,17 @@ internal static partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe void* _getFiberPtrId();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("ucrtbase.dll", EntryPoint = "_cexit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void _cexit();
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("KERNEL32.dll", EntryPoint = "Sleep", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void Sleep(uint p0);
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+	[DllImport("libc", EntryPoint = "abort", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern void abort();
@@ -1149,7 +1280,7 @@ internal static partial class Module1
 			if (num5 >= 60)
 			{
 				num5 -= 60;
-				num3 += num2;
+				num3++;
 			}
 		}
 		// The degree text holds only digits, so passing it as a format string with no arguments
@@ -2436,7 +2567,7 @@ internal static partial class Module1
 			// just below.
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
 			// begin and end start out equal, which marks the list as empty.
-			agx = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			agx = (void**)EncodePointer(intPtr.ToPointer());
 			ahb = agx;
 			agy = 32uL;
 			result = 1;
@@ -2456,7 +2587,7 @@ internal static partial class Module1
 		if (AcquireLockRef() == flag)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			__onexitbegin_app_domain = (void**)EncodePointer(intPtr.ToPointer());
 			__onexitend_app_domain = __onexitbegin_app_domain;
 			__exit_list_size_app_domain = 32uL;
 		}

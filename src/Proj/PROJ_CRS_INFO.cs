@@ -23,3 +23,20 @@ namespace SharpProj.Proj
         double MaxY { get; }
     }
 }
+
+internal unsafe struct PROJ_CRS_INFO
+{
+    public sbyte* auth_name;
+    public sbyte* code;
+    public sbyte* name;
+    public PJ_TYPE type;
+    public int deprecated;
+    public int bbox_valid;
+    public double west_lon_degree;
+    public double south_lat_degree;
+    public double east_lon_degree;
+    public double north_lat_degree;
+    public sbyte* area_name;
+    public sbyte* projection_method_name;
+    public sbyte* celestial_body_name;
+}

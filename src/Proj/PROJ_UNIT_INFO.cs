@@ -29,3 +29,14 @@ namespace SharpProj.Proj
         Pipeline
     }
 }
+
+internal unsafe struct PROJ_UNIT_INFO
+{
+    public sbyte* auth_name;
+    public sbyte* code;
+    public sbyte* name;
+    public sbyte* category;
+    public double conv_factor;
+    public sbyte* proj_short_name;
+    public int deprecated;
+}

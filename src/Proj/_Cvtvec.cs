@@ -32,3 +32,10 @@ namespace SharpProj.Proj
         SchemaV07
     }
 }
+
+/// <summary>
+/// The C++ runtime's code conversion settings of a locale (opaque here).
+/// </summary>
+internal struct _Cvtvec
+{
+}
