@@ -1,10 +1,12 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 
 internal static partial class Module1
 {
 	[DllImport("proj", CallingConvention = CallingConvention.Cdecl)]
+	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal static extern unsafe pj_ctx* proj_context_destroy(pj_ctx* p0);
 
