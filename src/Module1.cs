@@ -1448,8 +1448,8 @@ internal static partial class Module1
 					}
 				}
 				// Seconds may hold a fraction. Both '.' and the culture's decimal separator are
-				// scanned, but only when formatProvider is a CultureInfo; otherwise only '.' is
-				// used.
+				// scanned and read as the decimal separator; the culture's is known only when
+				// formatProvider is a CultureInfo, otherwise only '.' is used.
 				System.Globalization.CultureInfo cultureInfo = formatProvider as System.Globalization.CultureInfo;
 				char ch;
 				if (cultureInfo != null && cultureInfo.NumberFormat.NumberDecimalSeparator != null)
@@ -1479,7 +1479,7 @@ internal static partial class Module1
 						}
 					}
 				}
-				if (!double.TryParse(text.Substring(num4, num5 - num4), System.Globalization.NumberStyles.Any, formatProvider, out result))
+				if (!double.TryParse(text.Substring(num4, num5 - num4).Replace('.', ch), System.Globalization.NumberStyles.Any, formatProvider, out result))
 				{
 					return false;
 				}

@@ -56,10 +56,12 @@ public class DegreesMinutesSecondsTests
         Assert.Equal(expected, value, 12);
     }
 
-    [Fact]
-    public void ReadsSecondsWithTheCulturesSeparator()
+    [Theory]
+    [InlineData("1°0'1,5\"")]
+    [InlineData("1°0'1.5\"")]     // '.' is a decimal point in any culture
+    public void ReadsSecondsWithTheCulturesSeparatorOrAPoint(string text)
     {
-        Assert.True(Module1.TryParseDegreesMinutesSeconds("1°0'1,5\"", new CultureInfo("de-DE"), 'N', 'S', out double value));
+        Assert.True(Module1.TryParseDegreesMinutesSeconds(text, new CultureInfo("de-DE"), 'N', 'S', out double value));
         Assert.Equal(1 + 1.5 / 3600, value, 12);
     }
 
