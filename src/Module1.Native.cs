@@ -12,14 +12,14 @@ internal static partial class Module1
 
 	/// <summary>
 	/// Allocates a block of 4096 bytes or more aligned to 32 bytes, with the address that @new
-	/// gave kept just before it, so that akp can free it again.
+	/// gave kept just before it, so that ReleaseStringBuffer can free it again.
 	/// </summary>
-	internal static unsafe void* ajj(ulong _Bytes)
+	internal static unsafe void* AllocateLargeAligned(ulong _Bytes)
 	{
 		ulong total = _Bytes + 39;
 		if (total <= _Bytes)
 		{
-			aji();
+			ThrowBadArrayNewLength();
 		}
 		ulong raw = (ulong)@new(total);
 		void** block = (void**)((raw + 39) & ~31uL);
@@ -30,17 +30,17 @@ internal static partial class Module1
 	/// <summary>
 	/// The error for a count whose size in bytes cannot be held.
 	/// </summary>
-	internal static void aji()
+	internal static void ThrowBadArrayNewLength()
 	{
 		throw new OutOfMemoryException("The array new length is too large.");
 	}
 
-	internal static unsafe sbyte* akb(NativeStd.cj* s)
+	internal static unsafe sbyte* StringValueData(NativeStd.cj* s)
 	{
 		return s->_Myres > 15 ? s->_Bx._Ptr : s->_Bx._Buf;
 	}
 
-	internal static unsafe char* ark(NativeStd.dm* s)
+	internal static unsafe char* WideStringValueData(NativeStd.dm* s)
 	{
 		return s->_Myres > 7 ? s->_Bx._Ptr : s->_Bx._Buf;
 	}
@@ -48,7 +48,7 @@ internal static partial class Module1
 	/// <summary>
 	/// Frees the string's heap buffer, if it has one, and leaves it empty.
 	/// </summary>
-	internal static unsafe void akp(NativeStd.bl* s)
+	internal static unsafe void ReleaseStringBuffer(NativeStd.bl* s)
 	{
 		NativeStd.cj* value = (NativeStd.cj*)s;
 		if (value->_Myres > 15)
@@ -70,7 +70,7 @@ internal static partial class Module1
 	/// <summary>
 	/// Copies the contents of the right string, terminator included, into the empty left one.
 	/// </summary>
-	internal static unsafe void alf(NativeStd.bl* s, NativeStd.bl* _Right)
+	internal static unsafe void CopyStringContents(NativeStd.bl* s, NativeStd.bl* _Right)
 	{
 		NativeStd.cj* left = (NativeStd.cj*)s;
 		ulong size = ((NativeStd.cj*)_Right)->_Mysize;
@@ -87,7 +87,7 @@ internal static partial class Module1
 		left->_Myres = capacity;
 	}
 
-	internal static unsafe void amh(my_network_data* s)
+	internal static unsafe void DestroyNetworkData(my_network_data* s)
 	{
 		FreeHeadersHandle(&s->headers);
 	}
@@ -95,13 +95,13 @@ internal static partial class Module1
 	/// <summary>
 	/// Destroys the PROJ object and frees the handle of the context it belongs to.
 	/// </summary>
-	internal static unsafe void anf(ProjStateBlock* s)
+	internal static unsafe void DestroyProjState(ProjStateBlock* s)
 	{
 		s->pj = proj_destroy(s->pj);
 		FreeContextHandle(&s->context);
 	}
 
-	internal static unsafe void anj(ProjOptionsBlock* s)
+	internal static unsafe void DestroyProjOptions(ProjOptionsBlock* s)
 	{
 		s->ctx = proj_context_destroy(s->ctx);
 	}
@@ -110,7 +110,7 @@ internal static partial class Module1
 	/// How many bytes of [_First1, _Last1) make up at most _Count whole UTF-8 characters of up to
 	/// 6 bytes each. The count stops at a byte that cannot start a character or continue one.
 	/// </summary>
-	internal static unsafe int apz(NativeStd.gi* s, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count)
+	internal static unsafe int Utf8Length(NativeStd.gi* s, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count)
 	{
 		byte* next = (byte*)_First1;
 		byte* last = (byte*)_Last1;

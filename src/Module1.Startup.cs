@@ -11,28 +11,28 @@ internal static partial class Module1
 	/// Set once the per-process start-up (the process-wide exit list) has run.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static bool afb;
+	internal static bool _perProcessInitialized;
 
 	/// <summary>
 	/// Set once the native start-up has run.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static bool afh;
+	internal static bool _nativeInitialized;
 
 	/// <summary>
 	/// Set while the native runtime was started by this module, so that _cexit is owed.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static bool afe;
+	internal static bool _nativeStartedByModule;
 
 	[FixedAddressValueType]
-	internal static bool aez;
+	internal static bool _initializedByNativeThunk;
 
 	/// <summary>
 	/// The count of domains that started this module.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static int afc;
+	internal static int _domainCount;
 
 	/// <summary>
 	/// Begin and end of the process-wide exit-callback list, encoded like __onexitbegin_app_domain.
@@ -40,16 +40,16 @@ internal static partial class Module1
 	/// signature, so each entry is cast to delegate*&lt;void&gt; where it is called.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static unsafe void** agx;
+	internal static unsafe void** __onexitbegin_m;
 
 	[FixedAddressValueType]
-	internal static unsafe void** ahb;
+	internal static unsafe void** __onexitend_m;
 
 	/// <summary>
 	/// The capacity of the process-wide exit-callback list in entries.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static ulong agy;
+	internal static ulong __exit_list_size_m;
 
 	[FixedAddressValueType]
 	internal static __scrt_native_startup_state __scrt_current_native_startup_state;
@@ -82,7 +82,7 @@ internal static partial class Module1
 	/// This module has per-process start-up: the process-wide exit list.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ast()
+	internal static bool HasPerProcessStartup()
 	{
 		return true;
 	}
@@ -91,7 +91,7 @@ internal static partial class Module1
 	/// This module has no native start-up of its own: the C runtime here is the system's.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool asu()
+	internal static bool HasNativeStartup()
 	{
 		return false;
 	}
@@ -101,21 +101,21 @@ internal static partial class Module1
 	/// must not run while a native DllMain is attaching or detaching.
 	/// </summary>
 	[SecurityCritical]
-	internal static void asx()
+	internal static void InitializePerProcess()
 	{
 		if (!__scrt_is_safe_for_managed_code())
 		{
 			throw new InvalidOperationException("Managed initializers cannot run while the native DllMain runs.");
 		}
-		if (!afb)
+		if (!_perProcessInitialized)
 		{
 			_initatexit_m();
-			afb = true;
+			_perProcessInitialized = true;
 		}
 	}
 
 	[SecurityCritical]
-	internal static unsafe void atl(LanguageSupport* s)
+	internal static unsafe void RunStartupPhases(LanguageSupport* s)
 	{
 		if (CanRunManagedInitializers())
 		{
@@ -136,7 +136,7 @@ internal static partial class Module1
 	/// The process-wide shut-down, run by the last domain to close.
 	/// </summary>
 	[SecurityCritical]
-	internal static unsafe void ato()
+	internal static unsafe void UninitializeDefaultDomain()
 	{
 		ExitDefaultDomain(null);
 	}
@@ -152,7 +152,7 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe void _exit_callback()
 	{
-		RunExitList(ref agx, ref ahb, ref agy);
+		RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size_m);
 	}
 
 	/// <summary>
@@ -187,13 +187,13 @@ internal static partial class Module1
 	/// Keeps value in _storedHandle through a new GCHandle.
 	/// </summary>
 	[SecurityCritical]
-	internal static unsafe void atw(object value)
+	internal static unsafe void AllocStoredHandle(object value)
 	{
 		_storedHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
 	}
 
 	[SecurityCritical]
-	internal static unsafe object atx()
+	internal static unsafe object GetStoredLock()
 	{
 		if (_storedHandle == null)
 		{
@@ -203,7 +203,7 @@ internal static partial class Module1
 	}
 
 	[SecurityCritical]
-	internal static unsafe void aty()
+	internal static unsafe void FreeStoredHandle()
 	{
 		if (_storedHandle != null)
 		{

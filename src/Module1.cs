@@ -1063,7 +1063,7 @@ internal static partial class Module1
 		}
 		if (_Bytes >= 4096)
 		{
-			return ajj(_Bytes);
+			return AllocateLargeAligned(_Bytes);
 		}
 		return @new(_Bytes);
 	}
@@ -1086,7 +1086,7 @@ internal static partial class Module1
 		}
 		else if (_Count >= 4096)
 		{
-			result = ajj(_Count);
+			result = AllocateLargeAligned(_Count);
 		}
 		else
 		{
@@ -1152,7 +1152,7 @@ internal static partial class Module1
 
 	internal static unsafe sbyte* StringData(NativeStd.bl* s)
 	{
-		return akb((NativeStd.cj*)s);
+		return StringValueData((NativeStd.cj*)s);
 	}
 
 	internal static unsafe void DestroyStringBuffer(NativeStd.cj._Bxty* s)
@@ -1195,8 +1195,8 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Returns early on self-assignment, so akp and alf never run with s and _Right being the same
-	/// string.
+	/// Returns early on self-assignment, so ReleaseStringBuffer and CopyStringContents never run
+	/// with s and _Right being the same string.
 	/// </summary>
 	internal static unsafe NativeStd.bl* AssignString(NativeStd.bl* s, NativeStd.bl* _Right)
 	{
@@ -1204,8 +1204,8 @@ internal static partial class Module1
 		{
 			return s;
 		}
-		akp(s);
-		alf(s, _Right);
+		ReleaseStringBuffer(s);
+		CopyStringContents(s, _Right);
 		return s;
 	}
 
@@ -1553,12 +1553,13 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Always runs amh. Bit 0 of A_0 also frees the block with a sized delete. The size of 40 must
-	/// match the block's size, and after a free the returned pointer must not be used.
+	/// Always runs DestroyNetworkData. Bit 0 of A_0 also frees the block with a sized delete. The
+	/// size of 40 must match the block's size, and after a free the returned pointer must not be
+	/// used.
 	/// </summary>
 	internal static unsafe void* DeleteNetworkData(my_network_data* s, uint A_0)
 	{
-		amh(s);
+		DestroyNetworkData(s);
 		if ((A_0 & 1u) != 0)
 		{
 			delete(s, 40uL);
@@ -1703,12 +1704,12 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Always runs anf. Bit 0 of A_0 also frees the 32-byte block, and after a free the returned
-	/// pointer must not be used.
+	/// Always runs DestroyProjState. Bit 0 of A_0 also frees the 32-byte block, and after a free
+	/// the returned pointer must not be used.
 	/// </summary>
 	internal static unsafe void* DeleteProjState(ProjStateBlock* s, uint A_0)
 	{
-		anf(s);
+		DestroyProjState(s);
 		if ((A_0 & 1u) != 0)
 		{
 			delete(s, 32uL);
@@ -1717,12 +1718,12 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Always runs anj. Bit 0 of A_0 also frees the 40-byte block, and after a free the returned
-	/// pointer must not be used.
+	/// Always runs DestroyProjOptions. Bit 0 of A_0 also frees the 40-byte block, and after a free
+	/// the returned pointer must not be used.
 	/// </summary>
 	internal static unsafe void* DeleteProjOptions(ProjOptionsBlock* s, uint A_0)
 	{
-		anj(s);
+		DestroyProjOptions(s);
 		if ((A_0 & 1u) != 0)
 		{
 			delete(s, 40uL);
@@ -1767,7 +1768,7 @@ internal static partial class Module1
 
 	internal static unsafe int CodecvtLength(NativeStd.gi* s, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count)
 	{
-		return apz(s, _State, _First1, _Last1, _Count);
+		return Utf8Length(s, _State, _First1, _Last1, _Count);
 	}
 
 	/// <summary>
@@ -1864,14 +1865,14 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Counts above long.MaxValue are passed to aji before the multiply. Doubling them would wrap
-	/// the ulong, for example 2^63 * 2 gives 0.
+	/// Counts above long.MaxValue are passed to ThrowBadArrayNewLength before the multiply.
+	/// Doubling them would wrap the ulong, for example 2^63 * 2 gives 0.
 	/// </summary>
 	internal static ulong WideByteCount(ulong _Count)
 	{
 		if (_Count > 9223372036854775807uL)
 		{
-			aji();
+			ThrowBadArrayNewLength();
 		}
 		return _Count * 2;
 	}
@@ -1880,10 +1881,10 @@ internal static partial class Module1
 	{
 		if (_Count > 9223372036854775807uL)
 		{
-			aji();
+			ThrowBadArrayNewLength();
 		}
 		// The byte count, not the character count, decides the path. Example: 2048 characters is
-		// 4096 bytes, which goes through ajj.
+		// 4096 bytes, which goes through AllocateLargeAligned.
 		ulong num = _Count * 2;
 		void* result;
 		if (num == 0)
@@ -1892,7 +1893,7 @@ internal static partial class Module1
 		}
 		else if (num >= 4096)
 		{
-			result = ajj(num);
+			result = AllocateLargeAligned(num);
 		}
 		else
 		{
@@ -1974,7 +1975,7 @@ internal static partial class Module1
 
 	internal static unsafe char* WideStringData(NativeStd.de* s)
 	{
-		return ark((NativeStd.dm*)s);
+		return WideStringValueData((NativeStd.dm*)s);
 	}
 
 	internal static unsafe void DestroyWideStringBuffer(NativeStd.dm._Bxty* s)
@@ -2200,7 +2201,7 @@ internal static partial class Module1
 	internal static bool CanRunManagedInitializers()
 	{
 		int result;
-		if (ast() && !afb || asu() && !afh && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
+		if (HasPerProcessStartup() && !_perProcessInitialized || HasNativeStartup() && !_nativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
 		{
 			result = 1;
 		}
@@ -2214,7 +2215,7 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool WasInitializedByNativeThunk()
 	{
-		return aez;
+		return _initializedByNativeThunk;
 	}
 
 	internal static void ResetHandlerRegistrations()
@@ -2255,10 +2256,10 @@ internal static partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe void InitializeDefaultDomain(LanguageSupport* s)
 	{
-		// Sets the error text before starting, so a failure inside asx reports the default-domain
-		// phase.
+		// Sets the error text before starting, so a failure inside InitializePerProcess reports the
+		// default-domain phase.
 		SetString((OpaqueHandleQ*)s, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		asx();
+		InitializePerProcess();
 	}
 
 	[SecurityCritical]
@@ -2278,22 +2279,23 @@ internal static partial class Module1
 
 	/// <summary>
 	/// Runs the exit callbacks for the default domain and clears the start-up flags. _cexit runs
-	/// only when afe is set, so the native shutdown is not repeated on a second call.
+	/// only when _nativeStartedByModule is set, so the native shutdown is not repeated on a second
+	/// call.
 	/// </summary>
 	[SecurityCritical]
 	internal static unsafe int ExitDefaultDomain(void* cookie)
 	{
 		_exit_callback();
-		afb = false;
-		if (afe)
+		_perProcessInitialized = false;
+		if (_nativeStartedByModule)
 		{
 			_cexit();
 			// Resetting the start-up state lets the startup checks in CanRunManagedInitializers
 			// treat the module as uninitialized again.
 			__scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_uninitialized;
-			afe = false;
+			_nativeStartedByModule = false;
 		}
-		afh = false;
+		_nativeInitialized = false;
 		return 0;
 	}
 
@@ -2311,19 +2313,19 @@ internal static partial class Module1
 		if (_handlerRegistrations != 0 && Interlocked.Exchange(ref _unloadStarted, 1) == 0)
 		{
 			// The decrement must come before RunAppExitCallbacks, because only the call that takes
-			// afc to zero runs ato afterwards.
-			bool isLastDomainToClose = Interlocked.Decrement(ref afc) == 0;
+			// _domainCount to zero runs UninitializeDefaultDomain afterwards.
+			bool isLastDomainToClose = Interlocked.Decrement(ref _domainCount) == 0;
 			RunAppExitCallbacks();
 			if (isLastDomainToClose)
 			{
-				ato();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
 
 	/// <summary>
-	/// Undoes the afc increment and runs the exit callbacks after a failed load. The last domain to
-	/// close, the one whose decrement reaches zero, also runs ato.
+	/// Undoes the _domainCount increment and runs the exit callbacks after a failed load. The last
+	/// domain to close, the one whose decrement reaches zero, also runs UninitializeDefaultDomain.
 	/// </summary>
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[DebuggerStepThrough]
@@ -2332,11 +2334,11 @@ internal static partial class Module1
 	{
 		try
 		{
-			bool isLastDomainToClose = Interlocked.Decrement(ref afc) == 0;
+			bool isLastDomainToClose = Interlocked.Decrement(ref _domainCount) == 0;
 			RunAppExitCallbacks();
 			if (isLastDomainToClose)
 			{
-				ato();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception nestedException)
@@ -2394,15 +2396,15 @@ internal static partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref afc);
+				Interlocked.Increment(ref _domainCount);
 				flag = true;
 			}
-			atl(s);
+			RunStartupPhases(s);
 		}
 		catch (Exception innerException)
 		{
 			// The counter is decremented back only if it was incremented. Without the flag, a
-			// failure before the increment would unbalance afc.
+			// failure before the increment would unbalance _domainCount.
 			if (flag)
 			{
 				CleanupAfterLoadFailure(s, innerException);
@@ -2439,7 +2441,7 @@ internal static partial class Module1
 	internal static unsafe void SetStoredLock(object value)
 	{
 		_storedHandle = null;
-		atw(value);
+		AllocStoredHandle(value);
 	}
 
 	[SecurityCritical]
@@ -2448,7 +2450,7 @@ internal static partial class Module1
 	internal static bool HasLock()
 	{
 		int result;
-		if (atx() == null)
+		if (GetStoredLock() == null)
 		{
 			result = 0;
 		}
@@ -2476,8 +2478,8 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// When the count returns to zero, aty runs. Every AddLockRef must therefore be matched exactly
-	/// once.
+	/// When the count returns to zero, FreeStoredHandle runs. Every AddLockRef must therefore be
+	/// matched exactly once.
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
@@ -2486,7 +2488,7 @@ internal static partial class Module1
 		_lockDepth--;
 		if (_lockDepth == 0)
 		{
-			aty();
+			FreeStoredHandle();
 		}
 	}
 
@@ -2494,14 +2496,14 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static void EnterLock()
 	{
-		Monitor.Enter(atx());
+		Monitor.Enter(GetStoredLock());
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
 	internal static void ExitLock()
 	{
-		Monitor.Exit(atx());
+		Monitor.Exit(GetStoredLock());
 	}
 
 	/// <summary>
@@ -2567,9 +2569,9 @@ internal static partial class Module1
 			// just below.
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
 			// begin and end start out equal, which marks the list as empty.
-			agx = (void**)EncodePointer(intPtr.ToPointer());
-			ahb = agx;
-			agy = 32uL;
+			__onexitbegin_m = (void**)EncodePointer(intPtr.ToPointer());
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size_m = 32uL;
 			result = 1;
 		}
 		return result;

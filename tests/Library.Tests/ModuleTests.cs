@@ -31,9 +31,9 @@ public unsafe class ModuleTests
     /// </summary>
     private static void ShutDown()
     {
-        Assert.Equal(1, Module1.afc);
+        Assert.Equal(1, Module1._domainCount);
         Module1.OnDomainUnload(null, EventArgs.Empty);
-        Assert.Equal(0, Module1.afc);
+        Assert.Equal(0, Module1._domainCount);
     }
 
     private static void Restart()
@@ -61,14 +61,14 @@ public unsafe class ModuleTests
     public void LoadingTheModuleRunsItsStartUp()
     {
         RuntimeHelpers.RunClassConstructor(typeof(Module1).TypeHandle);
-        Assert.True(Module1.afb);
-        Assert.True(Module1.agx != null);
+        Assert.True(Module1._perProcessInitialized);
+        Assert.True(Module1.__onexitbegin_m != null);
         Assert.True(Module1.__onexitbegin_app_domain != null);
         Assert.Equal(Progress.Finished, Module1._domainInitProgress);
         Assert.Equal(Progress.Finished, Module1._unloadRegistrationProgress);
         Assert.True(Module1._handlerRegistered);
         Assert.True(Module1._handlerRegistrations > 0);
-        Assert.Equal(1, Module1.afc);
+        Assert.Equal(1, Module1._domainCount);
         Assert.Equal(2, Module1._lockDepth);
     }
 
@@ -78,20 +78,20 @@ public unsafe class ModuleTests
         calls.Clear();
         Push(ref Module1.__onexitend_app_domain, &First);
         Push(ref Module1.__onexitend_app_domain, &Second);
-        Push(ref Module1.ahb, &Process);
+        Push(ref Module1.__onexitend_m, &Process);
 
         ShutDown();
         Module1.OnDomainUnload(null, EventArgs.Empty);
 
         Assert.Equal("second;first;process;", calls.ToString());
         Assert.True(Module1.__onexitbegin_app_domain == null);
-        Assert.True(Module1.agx == null);
-        Assert.False(Module1.afb);
+        Assert.True(Module1.__onexitbegin_m == null);
+        Assert.False(Module1._perProcessInitialized);
         Assert.Equal(Progress.Finished, Module1._domainUnloadProgress);
         Assert.False(Module1.HasLock());
         Restart();
-        Assert.True(Module1.afb);
-        Assert.Equal(1, Module1.afc);
+        Assert.True(Module1._perProcessInitialized);
+        Assert.Equal(1, Module1._domainCount);
     }
 
     [Fact]
@@ -100,7 +100,7 @@ public unsafe class ModuleTests
         int registrations = Module1._handlerRegistrations;
         Module1.ResetHandlerRegistrations();
         Module1.OnDomainUnload(null, EventArgs.Empty);
-        Assert.Equal(1, Module1.afc);
+        Assert.Equal(1, Module1._domainCount);
         Assert.True(Module1.__onexitbegin_app_domain != null);
         Module1._handlerRegistrations = registrations;
     }
@@ -130,7 +130,7 @@ public unsafe class ModuleTests
 
         Assert.Equal("The C++ module failed to load while attempting to initialize the default appdomain.\n", failure.Message);
         Assert.IsType<InvalidOperationException>(failure.InnerException);
-        Assert.Equal(0, Module1.afc);
+        Assert.Equal(0, Module1._domainCount);
         Assert.False(Module1.HasLock());
         Restart();
     }
@@ -139,21 +139,21 @@ public unsafe class ModuleTests
     public void ManagedInitializersRunOnlyUntilThePerProcessStartUpIsDone()
     {
         Assert.False(Module1.CanRunManagedInitializers());
-        Module1.afb = false;
+        Module1._perProcessInitialized = false;
         Assert.True(Module1.CanRunManagedInitializers());
-        Module1.afb = true;
+        Module1._perProcessInitialized = true;
     }
 
     [Fact]
     public void TheDefaultDomainExitEndsTheNativeRuntimeOnlyWhenOwed()
     {
         ShutDown();
-        Module1.afe = true;
-        Module1.afh = true;
+        Module1._nativeStartedByModule = true;
+        Module1._nativeInitialized = true;
         Module1.__scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_initialized;
         Module1.ExitDefaultDomain(null);
-        Assert.False(Module1.afe);
-        Assert.False(Module1.afh);
+        Assert.False(Module1._nativeStartedByModule);
+        Assert.False(Module1._nativeInitialized);
         Assert.Equal(__scrt_native_startup_state.__scrt_uninitialized, Module1.__scrt_current_native_startup_state);
 
         Module1.__scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_initialized;
@@ -172,10 +172,10 @@ public unsafe class ModuleTests
         Assert.False(Module1.TryEnterLock());
 
         Module1.AddLockRef();
-        object lockObject = Module1.atx();
+        object lockObject = Module1.GetStoredLock();
         Assert.NotNull(lockObject);
         Assert.True(Module1.AcquireLockRef());
-        Assert.Same(lockObject, Module1.atx());
+        Assert.Same(lockObject, Module1.GetStoredLock());
         Assert.Same(lockObject, ((GCHandle)Module1.GetStoredHandle()).Target);
         Assert.True(Module1.TryEnterLock());
         Assert.True(Monitor.IsEntered(lockObject));

@@ -73,11 +73,11 @@ public unsafe class NativeMemoryTests
         NativeStd.bl large = default;
         large._Mypair._Bx._Ptr = (sbyte*)wide;
         large._Mypair._Myres = 4095;
-        Module1.akp(&large);
+        Module1.ReleaseStringBuffer(&large);
         Assert.Equal(15uL, large._Mypair._Myres);
 
         Assert.Throws<OutOfMemoryException>(() => Module1.AllocateWideChars(null, (ulong)long.MaxValue + 1));
-        Assert.Throws<OutOfMemoryException>(() => Module1.ajj(ulong.MaxValue - 8));
+        Assert.Throws<OutOfMemoryException>(() => Module1.AllocateLargeAligned(ulong.MaxValue - 8));
     }
 
     private static NativeStd.bl MakeString(string text)
@@ -123,7 +123,7 @@ public unsafe class NativeMemoryTests
         Module1.AssignString(&left, &left);
         Assert.Equal("short", Read(&left));
 
-        Module1.akp(&longText);
+        Module1.ReleaseStringBuffer(&longText);
         Assert.Null(Module1.Utf8ToString(null, 0));
 
         NativeStd.de wideText = default;
