@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
-using b;
+using ModuleRuntime;
 
 internal static partial class Module1
 {
@@ -121,7 +121,7 @@ internal static partial class Module1
 		{
 			InitializeDefaultDomain(s);
 		}
-		SetString((OpaqueHandleQ*)s, "The C++ module failed to load during appdomain initialization.\n");
+		SetString((StringSlot*)s, "The C++ module failed to load during appdomain initialization.\n");
 		_domainInitProgress = Progress.Started;
 		_initatexit_app_domain();
 		_domainInitProgress = Progress.Finished;

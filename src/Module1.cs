@@ -5,7 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
-using b;
+using ModuleRuntime;
 using SharpProj;
 
 internal static partial class Module1
@@ -1572,20 +1572,20 @@ internal static partial class Module1
 	/// and returns null while it has no target.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe System.Net.WebHeaderCollection GetHeaders(OpaqueHandleP* s)
+	internal static unsafe System.Net.WebHeaderCollection GetHeaders(HeadersSlot* s)
 	{
 		return (System.Net.WebHeaderCollection)((GCHandle)new IntPtr(*(long*)s)).Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe System.Net.WebHeaderCollection GetHeadersTarget(OpaqueHandleP* s)
+	internal static unsafe System.Net.WebHeaderCollection GetHeadersTarget(HeadersSlot* s)
 	{
 		return (System.Net.WebHeaderCollection)((GCHandle)new IntPtr(*(long*)s)).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe OpaqueHandleP* SetHeaders(OpaqueHandleP* s, System.Net.WebHeaderCollection t)
+	internal static unsafe HeadersSlot* SetHeaders(HeadersSlot* s, System.Net.WebHeaderCollection t)
 	{
 		GCHandle gcHandle = (GCHandle)new IntPtr(*(long*)s);
 		gcHandle.Target = t;
@@ -1598,7 +1598,7 @@ internal static partial class Module1
 	/// </summary>
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHeadersHandle(OpaqueHandleP* s)
+	internal static unsafe void FreeHeadersHandle(HeadersSlot* s)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)s);
 		GCHandle gcHandle = (GCHandle)intPtr;
@@ -1612,7 +1612,7 @@ internal static partial class Module1
 	/// </summary>
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe OpaqueHandleP* AllocHeadersHandle(OpaqueHandleP* s)
+	internal static unsafe HeadersSlot* AllocHeadersHandle(HeadersSlot* s)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(void**)s = intPtr.ToPointer();
@@ -1620,14 +1620,14 @@ internal static partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe string GetString(OpaqueHandleQ* s)
+	internal static unsafe string GetString(StringSlot* s)
 	{
 		return (string)((GCHandle)new IntPtr(*(long*)s)).Target;
 	}
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe OpaqueHandleQ* SetString(OpaqueHandleQ* s, string t)
+	internal static unsafe StringSlot* SetString(StringSlot* s, string t)
 	{
 		GCHandle gcHandle = (GCHandle)new IntPtr(*(long*)s);
 		gcHandle.Target = t;
@@ -1639,7 +1639,7 @@ internal static partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeStringHandle(OpaqueHandleQ* s)
+	internal static unsafe void FreeStringHandle(StringSlot* s)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)s);
 		GCHandle gcHandle = (GCHandle)intPtr;
@@ -1649,7 +1649,7 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe OpaqueHandleQ* AllocStringHandle(OpaqueHandleQ* s)
+	internal static unsafe StringSlot* AllocStringHandle(StringSlot* s)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(void**)s = intPtr.ToPointer();
@@ -1657,14 +1657,14 @@ internal static partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe ProjContext GetContext(OpaqueHandleR* s)
+	internal static unsafe ProjContext GetContext(ContextSlot* s)
 	{
 		return (ProjContext)((GCHandle)new IntPtr(*(long*)s)).Target;
 	}
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe OpaqueHandleR* SetContext(OpaqueHandleR* s, ProjContext t)
+	internal static unsafe ContextSlot* SetContext(ContextSlot* s, ProjContext t)
 	{
 		GCHandle gcHandle = (GCHandle)new IntPtr(*(long*)s);
 		gcHandle.Target = t;
@@ -1676,7 +1676,7 @@ internal static partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeContextHandle(OpaqueHandleR* s)
+	internal static unsafe void FreeContextHandle(ContextSlot* s)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)s);
 		GCHandle gcHandle = (GCHandle)intPtr;
@@ -1686,7 +1686,7 @@ internal static partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe OpaqueHandleR* AllocContextHandle(OpaqueHandleR* s)
+	internal static unsafe ContextSlot* AllocContextHandle(ContextSlot* s)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(void**)s = intPtr.ToPointer();
@@ -1698,7 +1698,7 @@ internal static partial class Module1
 	/// collected, so callers must check TryGetTarget.
 	/// </summary>
 	[SecuritySafeCritical]
-	internal static unsafe WeakReference<ProjContext> GetWeakContext(OpaqueHandleS* s)
+	internal static unsafe WeakReference<ProjContext> GetWeakContext(WeakContextSlot* s)
 	{
 		return (WeakReference<ProjContext>)((GCHandle)new IntPtr(*(long*)s)).Target;
 	}
@@ -1736,7 +1736,7 @@ internal static partial class Module1
 	/// </summary>
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeWeakContextHandle(OpaqueHandleS* s)
+	internal static unsafe void FreeWeakContextHandle(WeakContextSlot* s)
 	{
 		IntPtr intPtr = new IntPtr(*(long*)s);
 		GCHandle gcHandle = (GCHandle)intPtr;
@@ -1783,7 +1783,7 @@ internal static partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe OpaqueHandleS* SetWeakContext(OpaqueHandleS* s, WeakReference<ProjContext> t)
+	internal static unsafe WeakContextSlot* SetWeakContext(WeakContextSlot* s, WeakReference<ProjContext> t)
 	{
 		GCHandle gcHandle = (GCHandle)new IntPtr(*(long*)s);
 		gcHandle.Target = t;
@@ -1792,7 +1792,7 @@ internal static partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe OpaqueHandleS* AllocWeakContextHandle(OpaqueHandleS* s)
+	internal static unsafe WeakContextSlot* AllocWeakContextHandle(WeakContextSlot* s)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(void**)s = intPtr.ToPointer();
@@ -2258,7 +2258,7 @@ internal static partial class Module1
 	{
 		// Sets the error text before starting, so a failure inside InitializePerProcess reports the
 		// default-domain phase.
-		SetString((OpaqueHandleQ*)s, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		SetString((StringSlot*)s, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		InitializePerProcess();
 	}
 
@@ -2267,7 +2267,7 @@ internal static partial class Module1
 	internal static unsafe void RegisterUnloadEvents(LanguageSupport* s)
 	{
 		// Sets the error text for this phase before registering OnDomainUnload.
-		SetString((OpaqueHandleQ*)s, "The C++ module failed to load during registration for the unload events.\n");
+		SetString((StringSlot*)s, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(OnDomainUnload);
 	}
 
@@ -2360,14 +2360,14 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe LanguageSupport* ConstructLanguageSupport(LanguageSupport* s)
 	{
-		AllocStringHandle((OpaqueHandleQ*)s);
+		AllocStringHandle((StringSlot*)s);
 		return s;
 	}
 
 	[SecurityCritical]
 	internal static unsafe void DestroyLanguageSupport(LanguageSupport* s)
 	{
-		FreeStringHandle((OpaqueHandleQ*)s);
+		FreeStringHandle((StringSlot*)s);
 	}
 
 	/// <summary>
@@ -2386,7 +2386,7 @@ internal static partial class Module1
 			// Later steps that call SetString on s, such as InitializeDefaultDomain and
 			// RegisterUnloadEvents, replace this text. The message thrown therefore names the last
 			// phase that started.
-			SetString((OpaqueHandleQ*)s, "The C++ module failed to load.\n");
+			SetString((StringSlot*)s, "The C++ module failed to load.\n");
 			// The increment sits in the finally block of an empty try inside a constrained region.
 			// This means the increment and flag = true either both happen or neither does, even on
 			// a thread abort.
@@ -2409,7 +2409,7 @@ internal static partial class Module1
 			{
 				CleanupAfterLoadFailure(s, innerException);
 			}
-			ThrowModuleLoadException(GetString((OpaqueHandleQ*)s), innerException);
+			ThrowModuleLoadException(GetString((StringSlot*)s), innerException);
 		}
 		catch
 		{
@@ -2417,7 +2417,7 @@ internal static partial class Module1
 			{
 				CleanupAfterLoadFailure(s, null);
 			}
-			ThrowModuleLoadException(GetString((OpaqueHandleQ*)s), null);
+			ThrowModuleLoadException(GetString((StringSlot*)s), null);
 		}
 	}
 

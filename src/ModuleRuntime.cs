@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 // The module's runtime details: start-up state, load failures, shut-down handlers and the slots
 // through which native memory reaches managed objects.
 
-namespace b
+namespace ModuleRuntime
 {
 	internal enum Progress
 	{
@@ -19,7 +19,7 @@ namespace b
 	/// </summary>
 	internal struct LanguageSupport
 	{
-		internal OpaqueHandleQ message;
+		internal StringSlot message;
 	}
 
 	internal sealed class ThisModule
@@ -107,7 +107,7 @@ internal enum __scrt_native_startup_state
 /// <summary>
 /// A slot of native memory that holds a GCHandle to a WebHeaderCollection.
 /// </summary>
-internal struct OpaqueHandleP
+internal struct HeadersSlot
 {
 	internal GCHandle handle;
 }
@@ -115,7 +115,7 @@ internal struct OpaqueHandleP
 /// <summary>
 /// A slot of native memory that holds a GCHandle to a string.
 /// </summary>
-internal struct OpaqueHandleQ
+internal struct StringSlot
 {
 	internal GCHandle handle;
 }
@@ -123,7 +123,7 @@ internal struct OpaqueHandleQ
 /// <summary>
 /// A slot of native memory that holds a GCHandle to a ProjContext.
 /// </summary>
-internal struct OpaqueHandleR
+internal struct ContextSlot
 {
 	internal GCHandle handle;
 }
@@ -131,7 +131,7 @@ internal struct OpaqueHandleR
 /// <summary>
 /// A slot of native memory that holds a GCHandle to a WeakReference of a ProjContext.
 /// </summary>
-internal struct OpaqueHandleS
+internal struct WeakContextSlot
 {
 	internal GCHandle handle;
 }

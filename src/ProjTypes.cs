@@ -271,7 +271,7 @@ internal enum PROJ_SPATIAL_CRITERION
 internal unsafe struct ProjStateBlock
 {
 	public PJconsts* pj;
-	public OpaqueHandleR context;
+	public ContextSlot context;
 }
 
 /// <summary>
@@ -289,5 +289,5 @@ internal unsafe struct ProjOptionsBlock
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 internal struct my_network_data
 {
-	public OpaqueHandleP headers;
+	public HeadersSlot headers;
 }

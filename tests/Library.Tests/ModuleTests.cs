@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
-using b;
+using ModuleRuntime;
 using Xunit;
 
 /// <summary>

@@ -14,8 +14,8 @@ public unsafe class NativeMemoryTests
     [Fact]
     public void SlotsHoldManagedObjectsUntilFreed()
     {
-        OpaqueHandleQ text;
-        OpaqueHandleQ* textSlot = &text;
+        StringSlot text;
+        StringSlot* textSlot = &text;
         Module1.AllocStringHandle(textSlot);
         Module1.SetString(textSlot, "held");
         Assert.Equal("held", Module1.GetString(textSlot));
@@ -25,14 +25,14 @@ public unsafe class NativeMemoryTests
 
         using (var context = new ProjContext())
         {
-            OpaqueHandleR strong;
+            ContextSlot strong;
             Module1.AllocContextHandle(&strong);
             Module1.SetContext(&strong, context);
             Assert.Same(context, Module1.GetContext(&strong));
             Module1.FreeContextHandle(&strong);
             Assert.Equal(0L, *(long*)&strong);
 
-            OpaqueHandleS weak;
+            WeakContextSlot weak;
             Module1.AllocWeakContextHandle(&weak);
             Module1.SetWeakContext(&weak, new WeakReference<ProjContext>(context));
             Assert.True(Module1.GetWeakContext(&weak).TryGetTarget(out ProjContext target));
