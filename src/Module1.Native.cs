@@ -35,12 +35,12 @@ internal static partial class Module1
 		throw new OutOfMemoryException("The array new length is too large.");
 	}
 
-	internal static unsafe sbyte* StringValueData(NativeStd.cj* s)
+	internal static unsafe sbyte* StringValueData(NativeStd.StringValue* s)
 	{
 		return s->_Myres > 15 ? s->_Bx._Ptr : s->_Bx._Buf;
 	}
 
-	internal static unsafe char* WideStringValueData(NativeStd.dm* s)
+	internal static unsafe char* WideStringValueData(NativeStd.WideStringValue* s)
 	{
 		return s->_Myres > 7 ? s->_Bx._Ptr : s->_Bx._Buf;
 	}
@@ -48,9 +48,9 @@ internal static partial class Module1
 	/// <summary>
 	/// Frees the string's heap buffer, if it has one, and leaves it empty.
 	/// </summary>
-	internal static unsafe void ReleaseStringBuffer(NativeStd.bl* s)
+	internal static unsafe void ReleaseStringBuffer(NativeStd.String* s)
 	{
-		NativeStd.cj* value = (NativeStd.cj*)s;
+		NativeStd.StringValue* value = (NativeStd.StringValue*)s;
 		if (value->_Myres > 15)
 		{
 			ulong bytes = value->_Myres + 1;
@@ -70,10 +70,10 @@ internal static partial class Module1
 	/// <summary>
 	/// Copies the contents of the right string, terminator included, into the empty left one.
 	/// </summary>
-	internal static unsafe void CopyStringContents(NativeStd.bl* s, NativeStd.bl* _Right)
+	internal static unsafe void CopyStringContents(NativeStd.String* s, NativeStd.String* _Right)
 	{
-		NativeStd.cj* left = (NativeStd.cj*)s;
-		ulong size = ((NativeStd.cj*)_Right)->_Mysize;
+		NativeStd.StringValue* left = (NativeStd.StringValue*)s;
+		ulong size = ((NativeStd.StringValue*)_Right)->_Mysize;
 		sbyte* target = left->_Bx._Buf;
 		ulong capacity = 15uL;
 		if (size > 15)
@@ -110,7 +110,7 @@ internal static partial class Module1
 	/// How many bytes of [_First1, _Last1) make up at most _Count whole UTF-8 characters of up to
 	/// 6 bytes each. The count stops at a byte that cannot start a character or continue one.
 	/// </summary>
-	internal static unsafe int Utf8Length(NativeStd.gi* s, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count)
+	internal static unsafe int Utf8Length(NativeStd.Utf8Codecvt* s, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count)
 	{
 		byte* next = (byte*)_First1;
 		byte* last = (byte*)_Last1;

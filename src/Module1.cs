@@ -554,22 +554,22 @@ internal static partial class Module1
 	[DllImport("msvcp140.dll", EntryPoint = "?do_out@?$codecvt@_WDU_Mbstatet@@@std@@MEBAHAEAU_Mbstatet@@PEB_W1AEAPEB_WPEAD3AEAPEAD@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe int CodecvtOut(NativeStd.gb* p0, _Mbstatet* p1, char* p2, char* p3, char** p4, sbyte* p5, sbyte* p6, sbyte** p7);
+	internal static extern unsafe int CodecvtOut(NativeStd.Codecvt* p0, _Mbstatet* p1, char* p2, char* p3, char** p4, sbyte* p5, sbyte* p6, sbyte** p7);
 
 	[DllImport("msvcp140.dll", EntryPoint = "??0?$codecvt@_WDU_Mbstatet@@@std@@QEAA@_K@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe NativeStd.gb* ConstructCodecvt(NativeStd.gb* p0, ulong p1);
+	internal static extern unsafe NativeStd.Codecvt* ConstructCodecvt(NativeStd.Codecvt* p0, ulong p1);
 
 	[DllImport("msvcp140.dll", EntryPoint = "??1?$codecvt@_WDU_Mbstatet@@@std@@MEAA@XZ", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe void DestroyCodecvt(NativeStd.gb* p0);
+	internal static extern unsafe void DestroyCodecvt(NativeStd.Codecvt* p0);
 
 	[DllImport("libstdc++.so.6", EntryPoint = "_ZNSt13runtime_errorC1EPKc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern unsafe NativeStd.hm* ConstructStdError(NativeStd.hm* p0, sbyte* p1);
+	internal static extern unsafe NativeStd.runtime_error* ConstructStdError(NativeStd.runtime_error* p0, sbyte* p1);
 
 	[DllImport("libc", EntryPoint = "memmove", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -990,19 +990,19 @@ internal static partial class Module1
 		return s;
 	}
 
-	internal static unsafe ulong CharAllocMaxSize(NativeStd.bw* A_0)
+	internal static unsafe ulong CharAllocMaxSize(NativeStd.CharAllocator* A_0)
 	{
 		return ulong.MaxValue;
 	}
 
-	internal static unsafe NativeStd.bw* CharAllocatorFromWideBlockC(NativeStd.WideBlockC* s)
+	internal static unsafe NativeStd.CharAllocator* CharAllocatorFromStringPair(NativeStd.StringPair* s)
 	{
-		return (NativeStd.bw*)s;
+		return (NativeStd.CharAllocator*)s;
 	}
 
-	internal static unsafe NativeStd.bw* CharAllocatorFromString(NativeStd.bl* s)
+	internal static unsafe NativeStd.CharAllocator* CharAllocatorFromString(NativeStd.String* s)
 	{
-		return (NativeStd.bw*)s;
+		return (NativeStd.CharAllocator*)s;
 	}
 
 	/// <summary>
@@ -1045,7 +1045,7 @@ internal static partial class Module1
 		return long.MaxValue;
 	}
 
-	internal static unsafe ulong StringMaxSize(NativeStd.bl* A_0)
+	internal static unsafe ulong StringMaxSize(NativeStd.String* A_0)
 	{
 		return 9223372036854775807uL;
 	}
@@ -1077,7 +1077,7 @@ internal static partial class Module1
 	/// Same size rule as AllocateAligned, counted in bytes. One sbyte is one byte, so _Count needs
 	/// no scaling.
 	/// </summary>
-	internal static unsafe sbyte* AllocateChars(NativeStd.bw* A_0, ulong _Count)
+	internal static unsafe sbyte* AllocateChars(NativeStd.CharAllocator* A_0, ulong _Count)
 	{
 		void* result;
 		if (_Count == 0)
@@ -1095,7 +1095,7 @@ internal static partial class Module1
 		return (sbyte*)result;
 	}
 
-	internal static unsafe sbyte* AllocateCharsAtLeast(NativeStd.bw* s, ulong* _Count)
+	internal static unsafe sbyte* AllocateCharsAtLeast(NativeStd.CharAllocator* s, ulong* _Count)
 	{
 		return AllocateChars(s, (ulong)(*(long*)_Count));
 	}
@@ -1104,7 +1104,7 @@ internal static partial class Module1
 	/// Allocates one extra slot for the terminator and then restores the caller's capacity.
 	/// Example: a capacity of 15 allocates 16 bytes and still reads 15 afterwards.
 	/// </summary>
-	internal static unsafe sbyte* AllocateCharsWithTerminator(NativeStd.bw* s, ulong* _Capacity)
+	internal static unsafe sbyte* AllocateCharsWithTerminator(NativeStd.CharAllocator* s, ulong* _Capacity)
 	{
 		*(long*)_Capacity = *(long*)_Capacity + 1L;
 		ulong num = (ulong)(*(long*)_Capacity);
@@ -1140,7 +1140,7 @@ internal static partial class Module1
 	{
 	}
 
-	internal static unsafe NativeStd.bw* IdentityCharAllocator(NativeStd.bw* s)
+	internal static unsafe NativeStd.CharAllocator* IdentityCharAllocator(NativeStd.CharAllocator* s)
 	{
 		return s;
 	}
@@ -1150,20 +1150,20 @@ internal static partial class Module1
 		return _Ptr;
 	}
 
-	internal static unsafe sbyte* StringData(NativeStd.bl* s)
+	internal static unsafe sbyte* StringData(NativeStd.String* s)
 	{
-		return StringValueData((NativeStd.cj*)s);
+		return StringValueData((NativeStd.StringValue*)s);
 	}
 
-	internal static unsafe void DestroyStringBuffer(NativeStd.cj._Bxty* s)
-	{
-	}
-
-	internal static unsafe void DestroyStringValue(NativeStd.cj* s)
+	internal static unsafe void DestroyStringBuffer(NativeStd.StringValue._Bxty* s)
 	{
 	}
 
-	internal static unsafe void DestroyWideBlockC(NativeStd.WideBlockC* s)
+	internal static unsafe void DestroyStringValue(NativeStd.StringValue* s)
+	{
+	}
+
+	internal static unsafe void DestroyStringPair(NativeStd.StringPair* s)
 	{
 	}
 
@@ -1171,21 +1171,21 @@ internal static partial class Module1
 	{
 	}
 
-	internal static unsafe NativeStd.bw* AllocatorOfWideBlockC(NativeStd.WideBlockC* s)
+	internal static unsafe NativeStd.CharAllocator* AllocatorOfStringPair(NativeStd.StringPair* s)
 	{
-		return (NativeStd.bw*)s;
+		return (NativeStd.CharAllocator*)s;
 	}
 
-	internal static unsafe NativeStd.bw* AllocatorOfString(NativeStd.bl* s)
+	internal static unsafe NativeStd.CharAllocator* AllocatorOfString(NativeStd.String* s)
 	{
-		return (NativeStd.bw*)s;
+		return (NativeStd.CharAllocator*)s;
 	}
 
 	internal static unsafe void DestroyCharPtr(sbyte** _Obj)
 	{
 	}
 
-	internal static unsafe void ConstructStringBuffer(NativeStd.cj._Bxty* s)
+	internal static unsafe void ConstructStringBuffer(NativeStd.StringValue._Bxty* s)
 	{
 	}
 
@@ -1198,7 +1198,7 @@ internal static partial class Module1
 	/// Returns early on self-assignment, so ReleaseStringBuffer and CopyStringContents never run
 	/// with s and _Right being the same string.
 	/// </summary>
-	internal static unsafe NativeStd.bl* AssignString(NativeStd.bl* s, NativeStd.bl* _Right)
+	internal static unsafe NativeStd.String* AssignString(NativeStd.String* s, NativeStd.String* _Right)
 	{
 		if (s == _Right)
 		{
@@ -1209,16 +1209,16 @@ internal static partial class Module1
 		return s;
 	}
 
-	internal static unsafe NativeStd.bl* MoveString(NativeStd.bl* _Val)
+	internal static unsafe NativeStd.String* MoveString(NativeStd.String* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void PropagateCharAllocator(NativeStd.bw* _Left, NativeStd.bw* _Right)
+	internal static unsafe void PropagateCharAllocator(NativeStd.CharAllocator* _Left, NativeStd.CharAllocator* _Right)
 	{
 	}
 
-	internal static unsafe NativeStd.bw* AddressOfCharAllocator(NativeStd.bw* _Arg)
+	internal static unsafe NativeStd.CharAllocator* AddressOfCharAllocator(NativeStd.CharAllocator* _Arg)
 	{
 		return _Arg;
 	}
@@ -1227,7 +1227,7 @@ internal static partial class Module1
 	{
 	}
 
-	internal static unsafe NativeStd.cj* MoveStringValue(NativeStd.cj* _Val)
+	internal static unsafe NativeStd.StringValue* MoveStringValue(NativeStd.StringValue* _Val)
 	{
 		return _Val;
 	}
@@ -1236,7 +1236,7 @@ internal static partial class Module1
 	{
 	}
 
-	internal static unsafe void TransferStringState(NativeStd.bl* s, NativeStd.bl* _Right)
+	internal static unsafe void TransferStringState(NativeStd.String* s, NativeStd.String* _Right)
 	{
 	}
 
@@ -1250,7 +1250,7 @@ internal static partial class Module1
 		*(long*)_Obj = *(long*)s;
 	}
 
-	internal static unsafe void ClearStringValue(NativeStd.cj* s)
+	internal static unsafe void ClearStringValue(NativeStd.StringValue* s)
 	{
 	}
 
@@ -1524,13 +1524,13 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeStd.dn* AssignWideAllocator(NativeStd.dn* s, NativeStd.dn* A_0)
+	internal static unsafe NativeStd.WideAllocator* AssignWideAllocator(NativeStd.WideAllocator* s, NativeStd.WideAllocator* A_0)
 	{
 		return s;
 	}
 
 	[SpecialName]
-	internal static unsafe NativeStd.bw* AssignCharAllocator(NativeStd.bw* s, NativeStd.bw* A_0)
+	internal static unsafe NativeStd.CharAllocator* AssignCharAllocator(NativeStd.CharAllocator* s, NativeStd.CharAllocator* A_0)
 	{
 		return s;
 	}
@@ -1747,7 +1747,7 @@ internal static partial class Module1
 	/// <summary>
 	/// An encoding() result of 0 means a variable-width external encoding under std::codecvt rules.
 	/// </summary>
-	internal static unsafe int CodecvtEncoding(NativeStd.gi* s)
+	internal static unsafe int CodecvtEncoding(NativeStd.Utf8Codecvt* s)
 	{
 		return 0;
 	}
@@ -1755,18 +1755,18 @@ internal static partial class Module1
 	/// <summary>
 	/// At most 6 external bytes are needed to produce one internal character.
 	/// </summary>
-	internal static unsafe int CodecvtMaxLength(NativeStd.gi* s)
+	internal static unsafe int CodecvtMaxLength(NativeStd.Utf8Codecvt* s)
 	{
 		return 6;
 	}
 
 	[return: MarshalAsAttribute(UnmanagedType.U1)]
-	internal static unsafe bool CodecvtAlwaysNoconv(NativeStd.gi* s)
+	internal static unsafe bool CodecvtAlwaysNoconv(NativeStd.Utf8Codecvt* s)
 	{
 		return false;
 	}
 
-	internal static unsafe int CodecvtLength(NativeStd.gi* s, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count)
+	internal static unsafe int CodecvtLength(NativeStd.Utf8Codecvt* s, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count)
 	{
 		return Utf8Length(s, _State, _First1, _Last1, _Count);
 	}
@@ -1774,7 +1774,7 @@ internal static partial class Module1
 	/// <summary>
 	/// Writes no shift sequence: _Mid2 is left at the start of the output.
 	/// </summary>
-	internal static unsafe int CodecvtUnshift(NativeStd.gi* s, _Mbstatet* __unnamed000, sbyte* _First2, sbyte* __unnamed002, sbyte** _Mid2)
+	internal static unsafe int CodecvtUnshift(NativeStd.Utf8Codecvt* s, _Mbstatet* __unnamed000, sbyte* _First2, sbyte* __unnamed002, sbyte** _Mid2)
 	{
 		*_Mid2 = _First2;
 		// 3 is std::codecvt_base::noconv, which tells the caller that nothing needed converting.
@@ -1799,12 +1799,12 @@ internal static partial class Module1
 		return s;
 	}
 
-	internal static unsafe NativeStd.bw* CopyCharAllocator(NativeStd.bw* s, NativeStd.bw* _Al)
+	internal static unsafe NativeStd.CharAllocator* CopyCharAllocator(NativeStd.CharAllocator* s, NativeStd.CharAllocator* _Al)
 	{
 		return s;
 	}
 
-	internal static unsafe NativeStd.dn* CopyWideAllocator(NativeStd.dn* s, NativeStd.dn* _Al)
+	internal static unsafe NativeStd.WideAllocator* CopyWideAllocator(NativeStd.WideAllocator* s, NativeStd.WideAllocator* _Al)
 	{
 		return s;
 	}
@@ -1839,27 +1839,27 @@ internal static partial class Module1
 		return result;
 	}
 
-	internal static unsafe NativeStd.dn* IdentityWideAllocator(NativeStd.dn* s)
+	internal static unsafe NativeStd.WideAllocator* IdentityWideAllocator(NativeStd.WideAllocator* s)
 	{
 		return s;
 	}
 
-	internal static unsafe ulong WideAllocMaxSize(NativeStd.dn* A_0)
+	internal static unsafe ulong WideAllocMaxSize(NativeStd.WideAllocator* A_0)
 	{
 		return 9223372036854775807uL;
 	}
 
-	internal static unsafe NativeStd.dn* WideAllocatorFromWideBlockD(NativeStd.WideBlockD* s)
+	internal static unsafe NativeStd.WideAllocator* WideAllocatorFromWideStringPair(NativeStd.WideStringPair* s)
 	{
-		return (NativeStd.dn*)s;
+		return (NativeStd.WideAllocator*)s;
 	}
 
-	internal static unsafe NativeStd.dn* WideAllocatorFromWideString(NativeStd.de* s)
+	internal static unsafe NativeStd.WideAllocator* WideAllocatorFromWideString(NativeStd.WideString* s)
 	{
-		return (NativeStd.dn*)s;
+		return (NativeStd.WideAllocator*)s;
 	}
 
-	internal static unsafe ulong WideStringMaxSize(NativeStd.de* s)
+	internal static unsafe ulong WideStringMaxSize(NativeStd.WideString* s)
 	{
 		return 9223372036854775806uL;
 	}
@@ -1877,7 +1877,7 @@ internal static partial class Module1
 		return _Count * 2;
 	}
 
-	internal static unsafe char* AllocateWideChars(NativeStd.dn* s, ulong _Count)
+	internal static unsafe char* AllocateWideChars(NativeStd.WideAllocator* s, ulong _Count)
 	{
 		if (_Count > 9223372036854775807uL)
 		{
@@ -1902,7 +1902,7 @@ internal static partial class Module1
 		return (char*)result;
 	}
 
-	internal static unsafe char* AllocateWideCharsAtLeast(NativeStd.dn* s, ulong* _Count)
+	internal static unsafe char* AllocateWideCharsAtLeast(NativeStd.WideAllocator* s, ulong* _Count)
 	{
 		return AllocateWideChars(s, (ulong)(*(long*)_Count));
 	}
@@ -1911,7 +1911,7 @@ internal static partial class Module1
 	/// Same terminator rule as AllocateCharsWithTerminator, counted in characters. Example: a
 	/// capacity of 7 allocates 8 characters, which is 16 bytes.
 	/// </summary>
-	internal static unsafe char* AllocateWideCharsWithTerminator(NativeStd.dn* s, ulong* _Capacity)
+	internal static unsafe char* AllocateWideCharsWithTerminator(NativeStd.WideAllocator* s, ulong* _Capacity)
 	{
 		*(long*)_Capacity = *(long*)_Capacity + 1L;
 		ulong num = (ulong)(*(long*)_Capacity);
@@ -1930,22 +1930,22 @@ internal static partial class Module1
 		*(long*)_Obj = *(long*)s;
 	}
 
-	internal static unsafe NativeStd.dn* ForwardWideAllocator(NativeStd.dn* _Arg)
+	internal static unsafe NativeStd.WideAllocator* ForwardWideAllocator(NativeStd.WideAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe NativeStd.dn* ForwardWideAllocatorArg(NativeStd.dn* _Arg)
+	internal static unsafe NativeStd.WideAllocator* ForwardWideAllocatorArg(NativeStd.WideAllocator* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static unsafe NativeStd.dm* MoveWideStringValue(NativeStd.dm* _Val)
+	internal static unsafe NativeStd.WideStringValue* MoveWideStringValue(NativeStd.WideStringValue* _Val)
 	{
 		return _Val;
 	}
 
-	internal static unsafe void TransferWideStringState(NativeStd.de* s, NativeStd.de* _Right)
+	internal static unsafe void TransferWideStringState(NativeStd.WideString* s, NativeStd.WideString* _Right)
 	{
 	}
 
@@ -1964,7 +1964,7 @@ internal static partial class Module1
 		*(long*)_Obj = *(long*)s;
 	}
 
-	internal static unsafe void ClearWideStringValue(NativeStd.dm* s)
+	internal static unsafe void ClearWideStringValue(NativeStd.WideStringValue* s)
 	{
 	}
 
@@ -1973,38 +1973,38 @@ internal static partial class Module1
 		return _Ptr;
 	}
 
-	internal static unsafe char* WideStringData(NativeStd.de* s)
+	internal static unsafe char* WideStringData(NativeStd.WideString* s)
 	{
-		return WideStringValueData((NativeStd.dm*)s);
+		return WideStringValueData((NativeStd.WideStringValue*)s);
 	}
 
-	internal static unsafe void DestroyWideStringBuffer(NativeStd.dm._Bxty* s)
-	{
-	}
-
-	internal static unsafe void DestroyWideStringValue(NativeStd.dm* s)
+	internal static unsafe void DestroyWideStringBuffer(NativeStd.WideStringValue._Bxty* s)
 	{
 	}
 
-	internal static unsafe void DestroyWideBlockD(NativeStd.WideBlockD* s)
+	internal static unsafe void DestroyWideStringValue(NativeStd.WideStringValue* s)
 	{
 	}
 
-	internal static unsafe NativeStd.dn* AllocatorOfWideBlockD(NativeStd.WideBlockD* s)
+	internal static unsafe void DestroyWideStringPair(NativeStd.WideStringPair* s)
 	{
-		return (NativeStd.dn*)s;
 	}
 
-	internal static unsafe NativeStd.dn* AllocatorOfWideString(NativeStd.de* s)
+	internal static unsafe NativeStd.WideAllocator* AllocatorOfWideStringPair(NativeStd.WideStringPair* s)
 	{
-		return (NativeStd.dn*)s;
+		return (NativeStd.WideAllocator*)s;
+	}
+
+	internal static unsafe NativeStd.WideAllocator* AllocatorOfWideString(NativeStd.WideString* s)
+	{
+		return (NativeStd.WideAllocator*)s;
 	}
 
 	internal static unsafe void DestroyWideCharPtr(char** _Obj)
 	{
 	}
 
-	internal static unsafe void ConstructWideStringBuffer(NativeStd.dm._Bxty* s)
+	internal static unsafe void ConstructWideStringBuffer(NativeStd.WideStringValue._Bxty* s)
 	{
 	}
 
@@ -2018,7 +2018,7 @@ internal static partial class Module1
 		return _Where;
 	}
 
-	internal static unsafe NativeStd.bw* ForwardCharAllocator(NativeStd.bw* _Arg)
+	internal static unsafe NativeStd.CharAllocator* ForwardCharAllocator(NativeStd.CharAllocator* _Arg)
 	{
 		return _Arg;
 	}

@@ -35,11 +35,11 @@ namespace e
 
 namespace NativeStd
 {
-	internal struct WideBlockC
+	internal struct StringPair
 	{
 	}
 
-	internal struct WideBlockD
+	internal struct WideStringPair
 	{
 	}
 
@@ -70,30 +70,30 @@ namespace NativeStd
 	/// <summary>
 	/// The allocator of narrow strings.
 	/// </summary>
-	internal struct bw
+	internal struct CharAllocator
 	{
 	}
 
 	/// <summary>
 	/// The allocator of wide strings.
 	/// </summary>
-	internal struct dn
+	internal struct WideAllocator
 	{
 	}
 
 	/// <summary>
-	/// A narrow string; its value is a cj.
+	/// A narrow string; its value is a StringValue.
 	/// </summary>
-	internal struct bl
+	internal struct String
 	{
-		internal cj _Mypair;
+		internal StringValue _Mypair;
 	}
 
 	/// <summary>
 	/// A narrow string value: the characters sit in the 16-byte buffer while the capacity is 15 or
 	/// less, else on the heap.
 	/// </summary>
-	internal struct cj
+	internal struct StringValue
 	{
 		internal _Bxty _Bx;
 		internal ulong _Mysize;
@@ -111,18 +111,18 @@ namespace NativeStd
 	}
 
 	/// <summary>
-	/// A wide string; its value is a dm.
+	/// A wide string; its value is a WideStringValue.
 	/// </summary>
-	internal struct de
+	internal struct WideString
 	{
-		internal dm _Mypair;
+		internal WideStringValue _Mypair;
 	}
 
 	/// <summary>
 	/// A wide string value: the characters sit in the 8-character buffer while the capacity is 7
 	/// or less, else on the heap.
 	/// </summary>
-	internal struct dm
+	internal struct WideStringValue
 	{
 		internal _Bxty _Bx;
 		internal ulong _Mysize;
@@ -143,15 +143,15 @@ namespace NativeStd
 	{
 	}
 
-	internal struct gb
+	internal struct Codecvt
 	{
 	}
 
-	internal struct gi
+	internal struct Utf8Codecvt
 	{
 	}
 
-	internal struct hm
+	internal struct runtime_error
 	{
 	}
 

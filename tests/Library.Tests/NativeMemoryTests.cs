@@ -70,7 +70,7 @@ public unsafe class NativeMemoryTests
         // 4096 bytes and more are aligned, freeable by whoever frees large string buffers.
         char* wide = Module1.AllocateWideChars(null, 2048);
         Assert.Equal(0L, (long)wide % 32);
-        NativeStd.bl large = default;
+        NativeStd.String large = default;
         large._Mypair._Bx._Ptr = (sbyte*)wide;
         large._Mypair._Myres = 4095;
         Module1.ReleaseStringBuffer(&large);
@@ -80,10 +80,10 @@ public unsafe class NativeMemoryTests
         Assert.Throws<OutOfMemoryException>(() => Module1.AllocateLargeAligned(ulong.MaxValue - 8));
     }
 
-    private static NativeStd.bl MakeString(string text)
+    private static NativeStd.String MakeString(string text)
     {
         byte[] bytes = Encoding.UTF8.GetBytes(text + "\0");
-        NativeStd.bl value = default;
+        NativeStd.String value = default;
         ulong capacity = Math.Max((ulong)text.Length, 15);
         sbyte* target = (sbyte*)&value;
         if (capacity > 15)
@@ -100,7 +100,7 @@ public unsafe class NativeMemoryTests
         return value;
     }
 
-    private static string Read(NativeStd.bl* value)
+    private static string Read(NativeStd.String* value)
     {
         return Module1.Utf8ToString(Module1.StringData(value), (int)value->_Mypair._Mysize);
     }
@@ -108,9 +108,9 @@ public unsafe class NativeMemoryTests
     [Fact]
     public void StringsAreAssignedAndReadBack()
     {
-        NativeStd.bl shortText = MakeString("short");
-        NativeStd.bl longText = MakeString(new string('x', 5000));
-        NativeStd.bl left = MakeString("");
+        NativeStd.String shortText = MakeString("short");
+        NativeStd.String longText = MakeString(new string('x', 5000));
+        NativeStd.String left = MakeString("");
 
         Module1.AssignString(&left, &longText);
         Assert.Equal(new string('x', 5000), Read(&left));
@@ -126,7 +126,7 @@ public unsafe class NativeMemoryTests
         Module1.ReleaseStringBuffer(&longText);
         Assert.Null(Module1.Utf8ToString(null, 0));
 
-        NativeStd.de wideText = default;
+        NativeStd.WideString wideText = default;
         wideText._Mypair._Myres = 7;
         Assert.True(Module1.WideStringData(&wideText) == (char*)&wideText);
         wideText._Mypair._Myres = 8;
