@@ -985,12 +985,12 @@ internal static partial class Module1
 		return _Len;
 	}
 
-	internal static unsafe NativeStd._Fake_proxy_ptr_impl* ProxyConstruct(NativeStd._Fake_proxy_ptr_impl* s, NativeStd._Fake_allocator* A_0, NativeStd._Container_base0* A_1)
+	internal static unsafe NativeStd._Fake_proxy_ptr_impl* ProxyConstruct(NativeStd._Fake_proxy_ptr_impl* s, NativeStd._Fake_allocator* _Al, NativeStd._Container_base0* _Mycont)
 	{
 		return s;
 	}
 
-	internal static unsafe ulong CharAllocMaxSize(NativeStd.CharAllocator* A_0)
+	internal static unsafe ulong CharAllocMaxSize(NativeStd.CharAllocator* _Al)
 	{
 		return ulong.MaxValue;
 	}
@@ -1045,7 +1045,7 @@ internal static partial class Module1
 		return long.MaxValue;
 	}
 
-	internal static unsafe ulong StringMaxSize(NativeStd.String* A_0)
+	internal static unsafe ulong StringMaxSize(NativeStd.String* s)
 	{
 		return 9223372036854775807uL;
 	}
@@ -1077,7 +1077,7 @@ internal static partial class Module1
 	/// Same size rule as AllocateAligned, counted in bytes. One sbyte is one byte, so _Count needs
 	/// no scaling.
 	/// </summary>
-	internal static unsafe sbyte* AllocateChars(NativeStd.CharAllocator* A_0, ulong _Count)
+	internal static unsafe sbyte* AllocateChars(NativeStd.CharAllocator* s, ulong _Count)
 	{
 		void* result;
 		if (_Count == 0)
@@ -1223,7 +1223,7 @@ internal static partial class Module1
 		return _Arg;
 	}
 
-	internal static unsafe void ConstructContainerBase(NativeStd._Container_base0* s, NativeStd._Fake_allocator* A_0)
+	internal static unsafe void ConstructContainerBase(NativeStd._Container_base0* s, NativeStd._Fake_allocator* _Al)
 	{
 	}
 
@@ -1232,7 +1232,7 @@ internal static partial class Module1
 		return _Val;
 	}
 
-	internal static unsafe void SwapContainerBase(NativeStd._Container_base0* s, NativeStd._Container_base0* A_0)
+	internal static unsafe void SwapContainerBase(NativeStd._Container_base0* s, NativeStd._Container_base0* _Right)
 	{
 	}
 
@@ -1507,7 +1507,7 @@ internal static partial class Module1
 		return false;
 	}
 
-	internal static unsafe void* @new(ulong __unnamed000, void* _Where, d.__clr_placement_new_t __unnamed002)
+	internal static unsafe void* @new(ulong _Size, void* _Where, d.__clr_placement_new_t _Tag)
 	{
 		return _Where;
 	}
@@ -1524,13 +1524,13 @@ internal static partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe NativeStd.WideAllocator* AssignWideAllocator(NativeStd.WideAllocator* s, NativeStd.WideAllocator* A_0)
+	internal static unsafe NativeStd.WideAllocator* AssignWideAllocator(NativeStd.WideAllocator* s, NativeStd.WideAllocator* _Right)
 	{
 		return s;
 	}
 
 	[SpecialName]
-	internal static unsafe NativeStd.CharAllocator* AssignCharAllocator(NativeStd.CharAllocator* s, NativeStd.CharAllocator* A_0)
+	internal static unsafe NativeStd.CharAllocator* AssignCharAllocator(NativeStd.CharAllocator* s, NativeStd.CharAllocator* _Right)
 	{
 		return s;
 	}
@@ -1553,14 +1553,14 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Always runs DestroyNetworkData. Bit 0 of A_0 also frees the block with a sized delete. The
+	/// Always runs DestroyNetworkData. Bit 0 of flags also frees the block with a sized delete. The
 	/// size of 40 must match the block's size, and after a free the returned pointer must not be
 	/// used.
 	/// </summary>
-	internal static unsafe void* DeleteNetworkData(my_network_data* s, uint A_0)
+	internal static unsafe void* DeleteNetworkData(my_network_data* s, uint flags)
 	{
 		DestroyNetworkData(s);
-		if ((A_0 & 1u) != 0)
+		if ((flags & 1u) != 0)
 		{
 			delete(s, 40uL);
 		}
@@ -1704,13 +1704,13 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Always runs DestroyProjState. Bit 0 of A_0 also frees the 32-byte block, and after a free
+	/// Always runs DestroyProjState. Bit 0 of flags also frees the 32-byte block, and after a free
 	/// the returned pointer must not be used.
 	/// </summary>
-	internal static unsafe void* DeleteProjState(ProjStateBlock* s, uint A_0)
+	internal static unsafe void* DeleteProjState(ProjStateBlock* s, uint flags)
 	{
 		DestroyProjState(s);
-		if ((A_0 & 1u) != 0)
+		if ((flags & 1u) != 0)
 		{
 			delete(s, 32uL);
 		}
@@ -1718,13 +1718,13 @@ internal static partial class Module1
 	}
 
 	/// <summary>
-	/// Always runs DestroyProjOptions. Bit 0 of A_0 also frees the 40-byte block, and after a free
+	/// Always runs DestroyProjOptions. Bit 0 of flags also frees the 40-byte block, and after a free
 	/// the returned pointer must not be used.
 	/// </summary>
-	internal static unsafe void* DeleteProjOptions(ProjOptionsBlock* s, uint A_0)
+	internal static unsafe void* DeleteProjOptions(ProjOptionsBlock* s, uint flags)
 	{
 		DestroyProjOptions(s);
-		if ((A_0 & 1u) != 0)
+		if ((flags & 1u) != 0)
 		{
 			delete(s, 40uL);
 		}
@@ -1774,7 +1774,7 @@ internal static partial class Module1
 	/// <summary>
 	/// Writes no shift sequence: _Mid2 is left at the start of the output.
 	/// </summary>
-	internal static unsafe int CodecvtUnshift(NativeStd.Utf8Codecvt* s, _Mbstatet* __unnamed000, sbyte* _First2, sbyte* __unnamed002, sbyte** _Mid2)
+	internal static unsafe int CodecvtUnshift(NativeStd.Utf8Codecvt* s, _Mbstatet* _State, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2)
 	{
 		*_Mid2 = _First2;
 		// 3 is std::codecvt_base::noconv, which tells the caller that nothing needed converting.
@@ -1844,7 +1844,7 @@ internal static partial class Module1
 		return s;
 	}
 
-	internal static unsafe ulong WideAllocMaxSize(NativeStd.WideAllocator* A_0)
+	internal static unsafe ulong WideAllocMaxSize(NativeStd.WideAllocator* _Al)
 	{
 		return 9223372036854775807uL;
 	}
@@ -2013,7 +2013,7 @@ internal static partial class Module1
 		*(ushort*)_Left = *(ushort*)_Right;
 	}
 
-	internal static unsafe void* @new(ulong __unnamed000, void* _Where, e.__clr_placement_new_t __unnamed002)
+	internal static unsafe void* @new(ulong _Size, void* _Where, e.__clr_placement_new_t _Tag)
 	{
 		return _Where;
 	}
@@ -2306,7 +2306,7 @@ internal static partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	[SecurityCritical]
 	[PrePrepareMethod]
-	internal static void OnDomainUnload(object A_0, EventArgs A_1)
+	internal static void OnDomainUnload(object sender, EventArgs e)
 	{
 		// Interlocked.Exchange lets only the first caller proceed. Repeated unload notifications
 		// then run the callbacks only once.
