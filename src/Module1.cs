@@ -1260,44 +1260,42 @@ internal static partial class Module1
 	/// </summary>
 	internal static void AppendDegreesMinutesSeconds(System.Text.StringBuilder sb, IFormatProvider formatProvider, double value, [MarshalAs(UnmanagedType.U1)] bool addSpaces)
 	{
-		double num = Math.Truncate(value);
-		int num2 = Math.Sign(value);
+		double whole = Math.Truncate(value);
+		int sign = Math.Sign(value);
 		// Degrees, minutes and seconds are written as magnitudes. A negative value gives the same
 		// text as its positive counterpart, and any hemisphere or sign marker has to come from the
 		// caller.
-		int num3 = (int)num * num2;
-		double num4 = (value - num) * num2 * 60.0;
-		int num5 = (int)Math.Truncate(num4);
+		int degrees = (int)whole * sign;
+		double totalMinutes = (value - whole) * sign * 60.0;
+		int minutes = (int)Math.Truncate(totalMinutes);
 		// Rounding can yield exactly 60 seconds, for example 59.9999996 rounds to 60.0. The check
 		// below turns that into a carry so that 60" is never printed.
-		double num6 = Math.Round((num4 - (double)num5) * 60.0, 6);
+		double seconds = Math.Round((totalMinutes - minutes) * 60.0, 6);
 		// Example of the carry for a positive value: 12.99999999999 gives 59' and 60.0", which
 		// becomes 13°0'0".
-		if (num6 > 59.999999)
+		if (seconds > 59.999999)
 		{
-			num6 = 0.0;
-			num5++;
-			if (num5 >= 60)
+			seconds = 0.0;
+			minutes++;
+			if (minutes >= 60)
 			{
-				num5 -= 60;
-				num3++;
+				minutes -= 60;
+				degrees++;
 			}
 		}
-		// The degree text holds only digits, so passing it as a format string with no arguments
-		// writes it unchanged.
-		sb.AppendFormat(num3.ToString(formatProvider), new object[0]);
+		sb.Append(degrees.ToString(formatProvider));
 		sb.Append("°");
 		if (addSpaces)
 		{
 			sb.Append(" ");
 		}
-		sb.Append(num5.ToString(formatProvider));
+		sb.Append(minutes.ToString(formatProvider));
 		sb.Append("'");
 		if (addSpaces)
 		{
 			sb.Append(" ");
 		}
-		sb.Append(num6.ToString(formatProvider));
+		sb.Append(seconds.ToString(formatProvider));
 		sb.Append("\"");
 	}
 
@@ -1317,51 +1315,51 @@ internal static partial class Module1
 			return false;
 		}
 		value = 0.0;
-		// num becomes the exclusive end of the meaningful text. Trailing whitespace is excluded so
+		// end becomes the exclusive end of the meaningful text. Trailing whitespace is excluded so
 		// that the hemisphere letter is the last character checked.
-		int num = text.Length;
-		while (num > 0 && char.IsWhiteSpace(text, num - 1))
+		int end = text.Length;
+		while (end > 0 && char.IsWhiteSpace(text, end - 1))
 		{
-			num--;
+			end--;
 		}
-		int num2 = 1;
-		if (num > 0)
+		int sign = 1;
+		if (end > 0)
 		{
-			int num3 = num - 1;
+			int last = end - 1;
 			// The last character is compared in upper case, so pos_symbol and neg_symbol are
 			// matched against the upper-cased character, and both 's' and 'S' count as the
 			// fallback letter.
-			char c = char.ToUpperInvariant(text[num3]);
-			if (c == neg_symbol)
+			char letter = char.ToUpperInvariant(text[last]);
+			if (letter == neg_symbol)
 			{
-				num2 = -1;
-				num = num3;
+				sign = -1;
+				end = last;
 			}
-			else if (c == pos_symbol)
+			else if (letter == pos_symbol)
 			{
-				num = num3;
+				end = last;
 			}
 			else
 			{
 				// When neither supplied symbol matches, S and W still mark a negative value. Any
 				// other final character stays part of the text and must be the seconds marker.
-				switch (c)
+				switch (letter)
 				{
 				case 'S':
 				case 'W':
-					num2 = -1;
-					num = num3;
+					sign = -1;
+					end = last;
 					break;
 				}
 			}
 		}
-		int num4 = 0;
+		int start = 0;
 		if (0 < text.Length)
 		{
-			while (char.IsWhiteSpace(text, num4))
+			while (char.IsWhiteSpace(text, start))
 			{
-				num4++;
-				if (num4 >= text.Length)
+				start++;
+				if (start >= text.Length)
 				{
 					break;
 				}
@@ -1369,13 +1367,13 @@ internal static partial class Module1
 		}
 		// Degrees are digits only. A sign, a decimal point or a space inside the degrees makes the
 		// marker check below fail.
-		int num5 = num4;
-		if (num4 < text.Length)
+		int stop = start;
+		if (start < text.Length)
 		{
-			while (char.IsDigit(text, num5))
+			while (char.IsDigit(text, stop))
 			{
-				num5++;
-				if (num5 >= text.Length)
+				stop++;
+				if (stop >= text.Length)
 				{
 					break;
 				}
@@ -1383,38 +1381,38 @@ internal static partial class Module1
 		}
 		// The degree marker must sit before the effective end. Text that is only digits, or digits
 		// followed only by a hemisphere letter, is rejected here.
-		if (num5 >= num)
+		if (stop >= end)
 		{
 			return false;
 		}
 		// Only '°', 'd' and 'h' are accepted, and the letters only in lower case.
-		if (text[num5] != '°' && text[num5] != 'd' && text[num5] != 'h')
+		if (text[stop] != '°' && text[stop] != 'd' && text[stop] != 'h')
 		{
 			return false;
 		}
-		if (!double.TryParse(text.Substring(num4, num5 - num4), System.Globalization.NumberStyles.Any, formatProvider, out value))
+		if (!double.TryParse(text.Substring(start, stop - start), System.Globalization.NumberStyles.Any, formatProvider, out value))
 		{
 			return false;
 		}
-		num4 = num5 + 1;
-		if (num4 < text.Length)
+		start = stop + 1;
+		if (start < text.Length)
 		{
-			while (char.IsWhiteSpace(text, num4))
+			while (char.IsWhiteSpace(text, start))
 			{
-				num4++;
-				if (num4 >= text.Length)
+				start++;
+				if (start >= text.Length)
 				{
 					break;
 				}
 			}
 		}
-		num5 = num4;
-		if (num4 < text.Length)
+		stop = start;
+		if (start < text.Length)
 		{
-			while (char.IsDigit(text, num5))
+			while (char.IsDigit(text, stop))
 			{
-				num5++;
-				if (num5 >= text.Length)
+				stop++;
+				if (stop >= text.Length)
 				{
 					break;
 				}
@@ -1422,26 +1420,26 @@ internal static partial class Module1
 		}
 		// Minutes are required. An empty run of digits gives an empty substring, which
 		// double.TryParse rejects.
-		if (!double.TryParse(text.Substring(num4, num5 - num4), System.Globalization.NumberStyles.Any, formatProvider, out var result))
+		if (!double.TryParse(text.Substring(start, stop - start), System.Globalization.NumberStyles.Any, formatProvider, out var number))
 		{
 			return false;
 		}
 		// Example: for "12°30'30"" the value is 12 + 30/60 = 12.5 at this point, and the seconds
 		// step then adds 30/3600 to give 12.508333.
-		value = result / 60.0 + value;
+		value = number / 60.0 + value;
 		// Text that stops after the minutes, or has anything but ''' or 'm' next, falls through
 		// and returns false, so seconds are always required.
-		if (num5 < text.Length)
+		if (stop < text.Length)
 		{
-			if (text[num5] == '\'' || text[num5] == 'm')
+			if (text[stop] == '\'' || text[stop] == 'm')
 			{
-				num4 = num5 + 1;
-				if (num4 < text.Length)
+				start = stop + 1;
+				if (start < text.Length)
 				{
-					while (char.IsWhiteSpace(text, num4))
+					while (char.IsWhiteSpace(text, start))
 					{
-						num4++;
-						if (num4 >= text.Length)
+						start++;
+						if (start >= text.Length)
 						{
 							break;
 						}
@@ -1451,53 +1449,53 @@ internal static partial class Module1
 				// scanned and read as the decimal separator; the culture's is known only when
 				// formatProvider is a CultureInfo, otherwise only '.' is used.
 				System.Globalization.CultureInfo cultureInfo = formatProvider as System.Globalization.CultureInfo;
-				char ch;
+				char separator;
 				if (cultureInfo != null && cultureInfo.NumberFormat.NumberDecimalSeparator != null)
 				{
-					ch = cultureInfo.NumberFormat.NumberDecimalSeparator[0];
+					separator = cultureInfo.NumberFormat.NumberDecimalSeparator[0];
 				}
 				else
 				{
-					ch = '.';
+					separator = '.';
 				}
-				num5 = num4;
-				if (num4 < text.Length)
+				stop = start;
+				if (start < text.Length)
 				{
 					while (true)
 					{
 						// The scan stops at the first character that is neither a digit nor a
 						// separator. Whitespace between the seconds and their marker therefore
 						// ends the match and causes a failure.
-						if (!char.IsDigit(text, num5) && text[num5] != '.' && text[num5] != ch)
+						if (!char.IsDigit(text, stop) && text[stop] != '.' && text[stop] != separator)
 						{
 							break;
 						}
-						num5++;
-						if (num5 >= text.Length)
+						stop++;
+						if (stop >= text.Length)
 						{
 							break;
 						}
 					}
 				}
-				if (!double.TryParse(text.Substring(num4, num5 - num4).Replace('.', ch), System.Globalization.NumberStyles.Any, formatProvider, out result))
+				if (!double.TryParse(text.Substring(start, stop - start).Replace('.', separator), System.Globalization.NumberStyles.Any, formatProvider, out number))
 				{
 					return false;
 				}
-				value = result / 3600.0 + value;
-				if (num5 < text.Length)
+				value = number / 3600.0 + value;
+				if (stop < text.Length)
 				{
-					if (text[num5] == '"' || text[num5] == 's')
+					if (text[stop] == '"' || text[stop] == 's')
 					{
 						// The seconds marker must be the last character before the hemisphere
 						// letter or the trailing whitespace. Any extra text in between rejects the
 						// whole input.
-						if (num5 + 1 != num)
+						if (stop + 1 != end)
 						{
 							return false;
 						}
 						// The sign comes only from the hemisphere letter, so the returned value is
 						// negative only for S, W or neg_symbol.
-						value = (double)num2 * value;
+						value = sign * value;
 						return true;
 					}
 				}
