@@ -971,12 +971,8 @@ internal static partial class Module1
 		CoordinateReferenceSystem left = what;
 		if (left != null)
 		{
-			CoordinateReferenceSystem coordinateReferenceSystem = left;
 			what = null;
-			if (coordinateReferenceSystem != null)
-			{
-				((IDisposable)coordinateReferenceSystem).Dispose();
-			}
+			left.Dispose();
 		}
 	}
 
@@ -1047,7 +1043,7 @@ internal static partial class Module1
 
 	internal static unsafe ulong StringMaxSize(NativeStd.String* s)
 	{
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal static unsafe void* AllocateBytes(ulong _Bytes)
@@ -1097,7 +1093,7 @@ internal static partial class Module1
 
 	internal static unsafe sbyte* AllocateCharsAtLeast(NativeStd.CharAllocator* s, ulong* _Count)
 	{
-		return AllocateChars(s, (ulong)(*(long*)_Count));
+		return AllocateChars(s, *_Count);
 	}
 
 	/// <summary>
@@ -1106,10 +1102,9 @@ internal static partial class Module1
 	/// </summary>
 	internal static unsafe sbyte* AllocateCharsWithTerminator(NativeStd.CharAllocator* s, ulong* _Capacity)
 	{
-		*(long*)_Capacity = *(long*)_Capacity + 1L;
-		ulong num = (ulong)(*(long*)_Capacity);
-		sbyte* result = AllocateChars(s, num);
-		*(long*)_Capacity = *(long*)_Capacity + -1L;
+		++*_Capacity;
+		sbyte* result = AllocateChars(s, *_Capacity);
+		--*_Capacity;
 		return result;
 	}
 
@@ -1133,7 +1128,7 @@ internal static partial class Module1
 
 	internal static unsafe void ConstructCharPtr(sbyte** _Obj, sbyte** s)
 	{
-		*(long*)_Obj = *(long*)s;
+		*_Obj = *s;
 	}
 
 	internal static unsafe void ReleaseProxy(NativeStd._Fake_proxy_ptr_impl* s)
@@ -1247,7 +1242,7 @@ internal static partial class Module1
 
 	internal static unsafe void ConstructCharPtrFrom(sbyte** _Obj, sbyte** s)
 	{
-		*(long*)_Obj = *(long*)s;
+		*_Obj = *s;
 	}
 
 	internal static unsafe void ClearStringValue(NativeStd.StringValue* s)
@@ -1304,7 +1299,7 @@ internal static partial class Module1
 	/// The out value is meaningful only when true is returned; some failure paths leave a partial
 	/// sum in it.
 	/// </summary>
-	[return: MarshalAsAttribute(UnmanagedType.U1)]
+	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TryParseDegreesMinutesSeconds(string text, IFormatProvider formatProvider, [MarshalAs(UnmanagedType.U2)] char pos_symbol, [MarshalAs(UnmanagedType.U2)] char neg_symbol, out double value)
 	{
 		// Null, empty or all-whitespace input fails at once. This also means the
@@ -1541,26 +1536,21 @@ internal static partial class Module1
 		SharpProj.Proj.Ellipsoid left = what;
 		if (left != null)
 		{
-			SharpProj.Proj.Ellipsoid ellipsoid = left;
 			what = null;
-			if (ellipsoid != null)
-			{
-				((IDisposable)ellipsoid).Dispose();
-			}
+			left.Dispose();
 		}
 	}
 
 	/// <summary>
-	/// Always runs DestroyNetworkData. Bit 0 of flags also frees the block with a sized delete. The
-	/// size of 40 must match the block's size, and after a free the returned pointer must not be
-	/// used.
+	/// Always runs DestroyNetworkData. Bit 0 of flags also frees the block with a sized delete, and
+	/// after a free the returned pointer must not be used.
 	/// </summary>
 	internal static unsafe void* DeleteNetworkData(my_network_data* s, uint flags)
 	{
 		DestroyNetworkData(s);
 		if ((flags & 1u) != 0)
 		{
-			delete(s, 40uL);
+			delete(s, (ulong)sizeof(my_network_data));
 		}
 		return s;
 	}
@@ -1598,9 +1588,7 @@ internal static partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void FreeHeadersHandle(HeadersSlot* s)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)s);
-		GCHandle gcHandle = (GCHandle)intPtr;
-		gcHandle.Free();
+		((GCHandle)new IntPtr(*(long*)s)).Free();
 		*(long*)s = 0L;
 	}
 
@@ -1612,8 +1600,7 @@ internal static partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe HeadersSlot* AllocHeadersHandle(HeadersSlot* s)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
-		*(void**)s = intPtr.ToPointer();
+		*(IntPtr*)s = (IntPtr)GCHandle.Alloc(null);
 		return s;
 	}
 
@@ -1639,9 +1626,7 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe void FreeStringHandle(StringSlot* s)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)s);
-		GCHandle gcHandle = (GCHandle)intPtr;
-		gcHandle.Free();
+		((GCHandle)new IntPtr(*(long*)s)).Free();
 		*(long*)s = 0L;
 	}
 
@@ -1649,8 +1634,7 @@ internal static partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe StringSlot* AllocStringHandle(StringSlot* s)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
-		*(void**)s = intPtr.ToPointer();
+		*(IntPtr*)s = (IntPtr)GCHandle.Alloc(null);
 		return s;
 	}
 
@@ -1676,9 +1660,7 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe void FreeContextHandle(ContextSlot* s)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)s);
-		GCHandle gcHandle = (GCHandle)intPtr;
-		gcHandle.Free();
+		((GCHandle)new IntPtr(*(long*)s)).Free();
 		*(long*)s = 0L;
 	}
 
@@ -1686,8 +1668,7 @@ internal static partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe ContextSlot* AllocContextHandle(ContextSlot* s)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
-		*(void**)s = intPtr.ToPointer();
+		*(IntPtr*)s = (IntPtr)GCHandle.Alloc(null);
 		return s;
 	}
 
@@ -1710,21 +1691,21 @@ internal static partial class Module1
 		DestroyProjState(s);
 		if ((flags & 1u) != 0)
 		{
-			delete(s, 32uL);
+			delete(s, (ulong)sizeof(ProjStateBlock));
 		}
 		return s;
 	}
 
 	/// <summary>
-	/// Always runs DestroyProjOptions. Bit 0 of flags also frees the 40-byte block, and after a free
-	/// the returned pointer must not be used.
+	/// Always runs DestroyProjOptions. Bit 0 of flags also frees the 40-byte block, and after a
+	/// free the returned pointer must not be used.
 	/// </summary>
 	internal static unsafe void* DeleteProjOptions(ProjOptionsBlock* s, uint flags)
 	{
 		DestroyProjOptions(s);
 		if ((flags & 1u) != 0)
 		{
-			delete(s, 40uL);
+			delete(s, (ulong)sizeof(ProjOptionsBlock));
 		}
 		return s;
 	}
@@ -1736,9 +1717,7 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe void FreeWeakContextHandle(WeakContextSlot* s)
 	{
-		IntPtr intPtr = new IntPtr(*(long*)s);
-		GCHandle gcHandle = (GCHandle)intPtr;
-		gcHandle.Free();
+		((GCHandle)new IntPtr(*(long*)s)).Free();
 		*(long*)s = 0L;
 	}
 
@@ -1758,7 +1737,7 @@ internal static partial class Module1
 		return 6;
 	}
 
-	[return: MarshalAsAttribute(UnmanagedType.U1)]
+	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool CodecvtAlwaysNoconv(NativeStd.Utf8Codecvt* s)
 	{
 		return false;
@@ -1792,8 +1771,7 @@ internal static partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe WeakContextSlot* AllocWeakContextHandle(WeakContextSlot* s)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
-		*(void**)s = intPtr.ToPointer();
+		*(IntPtr*)s = (IntPtr)GCHandle.Alloc(null);
 		return s;
 	}
 
@@ -1844,7 +1822,7 @@ internal static partial class Module1
 
 	internal static unsafe ulong WideAllocMaxSize(NativeStd.WideAllocator* _Al)
 	{
-		return 9223372036854775807uL;
+		return long.MaxValue;
 	}
 
 	internal static unsafe NativeStd.WideAllocator* WideAllocatorFromWideStringPair(NativeStd.WideStringPair* s)
@@ -1859,7 +1837,7 @@ internal static partial class Module1
 
 	internal static unsafe ulong WideStringMaxSize(NativeStd.WideString* s)
 	{
-		return 9223372036854775806uL;
+		return long.MaxValue - 1;
 	}
 
 	/// <summary>
@@ -1868,7 +1846,7 @@ internal static partial class Module1
 	/// </summary>
 	internal static ulong WideByteCount(ulong _Count)
 	{
-		if (_Count > 9223372036854775807uL)
+		if (_Count > long.MaxValue)
 		{
 			ThrowBadArrayNewLength();
 		}
@@ -1877,7 +1855,7 @@ internal static partial class Module1
 
 	internal static unsafe char* AllocateWideChars(NativeStd.WideAllocator* s, ulong _Count)
 	{
-		if (_Count > 9223372036854775807uL)
+		if (_Count > long.MaxValue)
 		{
 			ThrowBadArrayNewLength();
 		}
@@ -1902,7 +1880,7 @@ internal static partial class Module1
 
 	internal static unsafe char* AllocateWideCharsAtLeast(NativeStd.WideAllocator* s, ulong* _Count)
 	{
-		return AllocateWideChars(s, (ulong)(*(long*)_Count));
+		return AllocateWideChars(s, *_Count);
 	}
 
 	/// <summary>
@@ -1911,10 +1889,9 @@ internal static partial class Module1
 	/// </summary>
 	internal static unsafe char* AllocateWideCharsWithTerminator(NativeStd.WideAllocator* s, ulong* _Capacity)
 	{
-		*(long*)_Capacity = *(long*)_Capacity + 1L;
-		ulong num = (ulong)(*(long*)_Capacity);
-		char* result = AllocateWideChars(s, num);
-		*(long*)_Capacity = *(long*)_Capacity + -1L;
+		++*_Capacity;
+		char* result = AllocateWideChars(s, *_Capacity);
+		--*_Capacity;
 		return result;
 	}
 
@@ -1925,7 +1902,7 @@ internal static partial class Module1
 
 	internal static unsafe void ConstructWideCharPtr(char** _Obj, char** s)
 	{
-		*(long*)_Obj = *(long*)s;
+		*_Obj = *s;
 	}
 
 	internal static unsafe NativeStd.WideAllocator* ForwardWideAllocator(NativeStd.WideAllocator* _Arg)
@@ -1959,7 +1936,7 @@ internal static partial class Module1
 
 	internal static unsafe void ConstructWideCharPtrFrom(char** _Obj, char** s)
 	{
-		*(long*)_Obj = *(long*)s;
+		*_Obj = *s;
 	}
 
 	internal static unsafe void ClearWideStringValue(NativeStd.WideStringValue* s)
@@ -2008,7 +1985,7 @@ internal static partial class Module1
 
 	internal static unsafe void AssignWideChar(char* _Left, char* _Right)
 	{
-		*(ushort*)_Left = *(ushort*)_Right;
+		*_Left = *_Right;
 	}
 
 	internal static unsafe void* @new(ulong _Size, void* _Where, e.__clr_placement_new_t _Tag)
@@ -2029,12 +2006,8 @@ internal static partial class Module1
 		SharpProj.Proj.CoordinateSystem left = what;
 		if (left != null)
 		{
-			SharpProj.Proj.CoordinateSystem coordinateSystem = left;
 			what = null;
-			if (coordinateSystem != null)
-			{
-				((IDisposable)coordinateSystem).Dispose();
-			}
+			left.Dispose();
 		}
 	}
 
@@ -2046,12 +2019,8 @@ internal static partial class Module1
 		SharpProj.Proj.GeodeticCRS left = what;
 		if (left != null)
 		{
-			SharpProj.Proj.GeodeticCRS geodeticCRS = left;
 			what = null;
-			if (geodeticCRS != null)
-			{
-				((IDisposable)geodeticCRS).Dispose();
-			}
+			left.Dispose();
 		}
 	}
 
@@ -2063,12 +2032,8 @@ internal static partial class Module1
 		SharpProj.Proj.Datum left = what;
 		if (left != null)
 		{
-			SharpProj.Proj.Datum datum = left;
 			what = null;
-			if (datum != null)
-			{
-				((IDisposable)datum).Dispose();
-			}
+			left.Dispose();
 		}
 	}
 
@@ -2080,12 +2045,8 @@ internal static partial class Module1
 		SharpProj.Proj.PrimeMeridian left = what;
 		if (left != null)
 		{
-			SharpProj.Proj.PrimeMeridian primeMeridian = left;
 			what = null;
-			if (primeMeridian != null)
-			{
-				((IDisposable)primeMeridian).Dispose();
-			}
+			left.Dispose();
 		}
 	}
 
@@ -2097,12 +2058,8 @@ internal static partial class Module1
 		CoordinateTransform left = what;
 		if (left != null)
 		{
-			CoordinateTransform coordinateTransform = left;
 			what = null;
-			if (coordinateTransform != null)
-			{
-				((IDisposable)coordinateTransform).Dispose();
-			}
+			left.Dispose();
 		}
 	}
 
@@ -2114,12 +2071,8 @@ internal static partial class Module1
 		IDisposable left = what;
 		if (left != null)
 		{
-			IDisposable disposable = left;
 			what = null;
-			if (disposable != null)
-			{
-				disposable.Dispose();
-			}
+			left.Dispose();
 		}
 	}
 
@@ -2176,8 +2129,7 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool __scrt_is_safe_for_managed_code()
 	{
-		uint _scrt_native_dllmain_reason = __scrt_native_dllmain_reason;
-		switch (_scrt_native_dllmain_reason)
+		switch (__scrt_native_dllmain_reason)
 		{
 		case 0u:
 		case 1u:
@@ -2190,7 +2142,7 @@ internal static partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe int DefaultDomainNoop(void* cookie)
 	{
-		GC.KeepAlive(2147483647);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 
@@ -2198,16 +2150,7 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool CanRunManagedInitializers()
 	{
-		int result;
-		if (HasPerProcessStartup() && !_perProcessInitialized || HasNativeStartup() && !_nativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
-		{
-			result = 1;
-		}
-		else
-		{
-			result = 0;
-		}
-		return (byte)result != 0;
+		return HasPerProcessStartup() && !_perProcessInitialized || HasNativeStartup() && !_nativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -2377,7 +2320,7 @@ internal static partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal static unsafe void InitializeLanguageSupport(LanguageSupport* s)
 	{
-		bool flag = false;
+		bool counted = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
@@ -2386,8 +2329,8 @@ internal static partial class Module1
 			// phase that started.
 			SetString((StringSlot*)s, "The C++ module failed to load.\n");
 			// The increment sits in the finally block of an empty try inside a constrained region.
-			// This means the increment and flag = true either both happen or neither does, even on
-			// a thread abort.
+			// This means the increment and counted = true either both happen or neither does, even
+			// on a thread abort.
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
@@ -2395,15 +2338,15 @@ internal static partial class Module1
 			finally
 			{
 				Interlocked.Increment(ref _domainCount);
-				flag = true;
+				counted = true;
 			}
 			RunStartupPhases(s);
 		}
 		catch (Exception innerException)
 		{
-			// The counter is decremented back only if it was incremented. Without the flag, a
+			// The counter is decremented back only if it was incremented. Without that check, a
 			// failure before the increment would unbalance _domainCount.
-			if (flag)
+			if (counted)
 			{
 				CleanupAfterLoadFailure(s, innerException);
 			}
@@ -2411,7 +2354,7 @@ internal static partial class Module1
 		}
 		catch
 		{
-			if (flag)
+			if (counted)
 			{
 				CleanupAfterLoadFailure(s, null);
 			}
@@ -2447,16 +2390,7 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasLock()
 	{
-		int result;
-		if (GetStoredLock() == null)
-		{
-			result = 0;
-		}
-		else
-		{
-			result = 1;
-		}
-		return (byte)result != 0;
+		return GetStoredLock() != null;
 	}
 
 	/// <summary>
@@ -2513,13 +2447,13 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TryEnterLock()
 	{
-		bool flag = false;
+		bool entered = false;
 		if (HasLock())
 		{
 			EnterLock();
-			flag = true;
+			entered = true;
 		}
-		return flag;
+		return entered;
 	}
 
 	[DebuggerStepThrough]
@@ -2527,13 +2461,13 @@ internal static partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TryExitLock()
 	{
-		bool flag = false;
+		bool exited = false;
 		if (HasLock())
 		{
 			ExitLock();
-			flag = true;
+			exited = true;
 		}
-		return flag;
+		return exited;
 	}
 
 	/// <summary>
@@ -2559,9 +2493,8 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (AcquireLockRef() == flag)
+		if (AcquireLockRef())
 		{
 			// 256 bytes holds 32 eight-byte function pointers, which matches the size of 32 set
 			// just below.
@@ -2583,8 +2516,7 @@ internal static partial class Module1
 	[SecurityCritical]
 	internal static unsafe int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (AcquireLockRef() == flag)
+		if (AcquireLockRef())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
 			__onexitbegin_app_domain = (void**)EncodePointer(intPtr.ToPointer());

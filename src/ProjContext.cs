@@ -11,7 +11,7 @@ namespace SharpProj
 
         public ProjContext()
         {
-            _options = (ProjOptionsBlock*)Module1.@new(40);
+            _options = (ProjOptionsBlock*)Module1.@new((ulong)sizeof(ProjOptionsBlock));
             *_options = default(ProjOptionsBlock);
             _options->ctx = Module1.proj_context_create();
         }

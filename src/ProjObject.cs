@@ -26,7 +26,7 @@ namespace SharpProj
                 }
                 throw new ArgumentException(Module1.Utf8ToString(text, len));
             }
-            _state = (ProjStateBlock*)Module1.@new(32);
+            _state = (ProjStateBlock*)Module1.@new((ulong)sizeof(ProjStateBlock));
             *_state = default(ProjStateBlock);
             _state->pj = pj;
             Module1.AllocContextHandle(&_state->context);
