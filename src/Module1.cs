@@ -2288,10 +2288,6 @@ internal static partial class Module1
 			// failure, so neither is lost.
 			ThrowNestedModuleLoadException(innerException, nestedException);
 		}
-		catch
-		{
-			ThrowNestedModuleLoadException(innerException, null);
-		}
 	}
 
 	/// <summary>
@@ -2351,14 +2347,6 @@ internal static partial class Module1
 				CleanupAfterLoadFailure(s, innerException);
 			}
 			ThrowModuleLoadException(GetString((StringSlot*)s), innerException);
-		}
-		catch
-		{
-			if (counted)
-			{
-				CleanupAfterLoadFailure(s, null);
-			}
-			ThrowModuleLoadException(GetString((StringSlot*)s), null);
 		}
 	}
 
