@@ -2359,8 +2359,7 @@ internal static partial class Module1
 	{
 		if (_storedHandle != null)
 		{
-			IntPtr intPtr = new IntPtr(_storedHandle);
-			return (ValueType)GCHandle.FromIntPtr(intPtr);
+			return GCHandle.FromIntPtr(new IntPtr(_storedHandle));
 		}
 		return null;
 	}
